@@ -1,0 +1,46 @@
+using System;
+
+namespace ModControlNew.Tools
+{
+    class UTC
+    {
+        //Convert DateTime to Utc Long
+        static public long GetUTC(DateTime dt)
+        {
+            TimeSpan oTS = dt - dtEpo;
+            // Ten million ticks per second; integer division drops the fraction, so 1.9 s gives 1,
+            // and pre-1970 times round toward zero.
+            return oTS.Ticks / 10000000;
+        }
+        //Convert Utc Long to Date
+        static public DateTime GetDateTime(long utc)
+        {
+            dtNow = new DateTime(DateTime.Now.Ticks);
+            DateTime oUtcDateTime = new DateTime(Convert.ToInt64(utc) * 10000000 + dtEpo.Ticks);
+            return oUtcDateTime;
+        }
+        static public TimeSpan GetTimeOffsetFromNow(DateTime dt)
+        {
+            dtNow = new DateTime(DateTime.Now.Ticks);
+            // Negative once dt has passed.
+            TimeSpan ts= dt - dtNow;
+            return ts;
+        }
+        static public DateTime UTCEpoch
+        {
+            get { return dtEpo; }
+        }
+
+        static public DateTime Now
+        {
+            get { return System.DateTime.Now; }
+        }
+
+        /// <summary>
+        /// Unspecified kind; subtraction ignores zones.
+        /// </summary>
+        static DateTime dtEpo = new DateTime(1970,1,1,00,00,00);
+
+        private static DateTime dtNow;
+    }
+}
