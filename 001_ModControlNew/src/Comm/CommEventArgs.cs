@@ -4,21 +4,6 @@ using ModControlNew.Interfaces;
 
 namespace ModControlNew.Comm
 {
-    class CommStatusEventArgs : EventArgs
-    {
-        private readonly string _Message;
-
-        public CommStatusEventArgs(string message)
-        {
-            _Message = message;
-        }
-
-        public string Message
-        {
-            get { return _Message; }
-        }
-    }
-
     /// <summary>
     /// Immutable after construction; every value is stored exactly as passed, nulls included.
     /// </summary>

@@ -13,7 +13,6 @@ namespace ModControlNew.Comm
     using System.ComponentModel;
     using System.Threading;
     using System.Windows.Forms;
-    using Common;
     using Devices;
     using Interfaces;
     using Protocols;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ModControlNew.Comm.Devices;
 using Dorsario.Data.ObjectDb;
-using SoltaRo.Forms;
 using SoltaRo.Properties;
 
 namespace ModControlNew.Comm.Wrappers
