@@ -88,6 +88,7 @@ namespace ModControlNew
                 // Log entries go to an SQLite store under the user's local application data
                 // folder.
                 string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Dorsario\\cynoxdeviceconfig.log");
+                Directory.CreateDirectory(Path.GetDirectoryName(path));
                 LogDb = new SqLiteDb(path, false);
                 Log = new Logging(LogDb);
             }
