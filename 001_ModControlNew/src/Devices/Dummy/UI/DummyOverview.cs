@@ -98,6 +98,13 @@ namespace ModControlNew.Devices.Dummy.UI
         {
         }
 
+        /// <summary>
+        /// Holds no data, so replies are ignored.
+        /// </summary>
+        public void DataUpdate(Telegram telegram)
+        {
+        }
+
         #endregion
 
         /// <summary>
