@@ -15,6 +15,8 @@ namespace Dorsario.Data.ObjectDb
 		private bool _Disposed;                     // Dispose wurde aufgerufen/nicht aufgerufen
 		private string _connectionString;           // Verbinungsstring
 		private MySqlConnection _connection;        // DB-Connection
+		private MySqlTransaction _tran;             // laufende Transaktion
+		private bool _isTransactionPending;         // Transaktion begonnen und noch offen
 
 		/// <summary>
 		/// Der Konstruktor
@@ -68,6 +70,9 @@ namespace Dorsario.Data.ObjectDb
             var cmd2 = _connection.CreateCommand();
             cmd2.CommandText = "USE " + quotedDbName;
             cmd2.ExecuteNonQuery();
+
+            // USE only holds for this connection; the connections OpenOrCreate opens name the database themselves
+            _connectionString = new MySqlConnectionStringBuilder(_connectionString) { Database = dbName }.ConnectionString;
 
             // The connection object is kept but left closed. OpenOrCreate has to reopen it before
             // any query runs.
@@ -239,14 +244,14 @@ namespace Dorsario.Data.ObjectDb
 				query += " WHERE " + filterStr;
 			}
 
-			if (!String.IsNullOrEmpty(sortStr))
-			{
-				query += " ORDER BY " + sortStr;
-			}
-
 			if (!String.IsNullOrEmpty(groupStr))
 			{
 				query += " GROUP BY " + groupStr;
+			}
+
+			if (!String.IsNullOrEmpty(sortStr))
+			{
+				query += " ORDER BY " + sortStr;
 			}
 
 			query += ";";
@@ -336,7 +341,7 @@ namespace Dorsario.Data.ObjectDb
 			for (rule2 = rule; rule2 != null; rule2 = rule2.SubOrderRule)
 			{
 				str += rule2.FieldName;
-				if (rule2.Direction == EOrderDirection.Descending)
+				if (rule2.Direction == ESortDirection.Descending)
 				{
 					str += " DESC, ";
 				}
@@ -488,6 +493,25 @@ namespace Dorsario.Data.ObjectDb
 		}
 
 		/// <summary>
+		/// Erzeugen des SQL-Statements für eine verschachtelte Abfrage (Feld IN (SELECT ...)).
+		/// </summary>
+		/// <param name="filter">Die Abfrageparameter.</param>
+		/// <returns>Das SQL-STatement als String.</returns>
+		private string DbNestedQueryFilterToSql(DbNestedQueryFilter filter, List<MySqlParameter> parameters)
+		{
+			string sql = "(" + filter.OuterField + " IN (SELECT " + filter.InnerField + " FROM " + Common.GetTableName(filter.InnerType);
+			string inner = DbFilterBaseToSql(filter.InnerFilter, parameters);
+			if (inner != "")
+				sql += " WHERE " + inner;
+			sql += "))";
+
+			if (filter.Not)
+				sql = "(NOT" + sql + ")";
+
+			return sql;
+		}
+
+		/// <summary>
 		/// Erzeugen des SQL-Statements für die Abfrage.
 		/// </summary>
 		/// <param name="filter">Die Abfrageparameter.</param>
@@ -501,6 +525,8 @@ namespace Dorsario.Data.ObjectDb
 				return DbFilterToSql(filter as DbBasicFilter, parameters);
 			if (filter is DbFilterCombination)
 				return DbFilterCombinationToSql(filter as DbFilterCombination, parameters);
+			if (filter is DbNestedQueryFilter)
+				return DbNestedQueryFilterToSql(filter as DbNestedQueryFilter, parameters);
 
 			throw new NotSupportedException("Filtertyp wird nicht unterstützt. " + filter.GetType());
 		}
@@ -590,6 +616,57 @@ namespace Dorsario.Data.ObjectDb
 			{
 				return (_connection != null && this._connection.State == ConnectionState.Open);
 			}
+		}
+
+		/// <summary>
+		/// Liefert, ob eine Transaktion begonnen und noch nicht abgeschlossen wurde
+		/// </summary>
+		public bool IsTransactionPending
+		{
+			get { return _isTransactionPending; }
+		}
+
+		/// <summary>
+		/// Eine Transaktion auf der aktuellen Verbindung beginnen
+		/// </summary>
+		public void TransactionBegin(IsolationLevel isolationLevel)
+		{
+			if (!IsOpen)
+				return;
+			_tran = _connection.BeginTransaction(isolationLevel);
+			_isTransactionPending = true;
+		}
+
+		/// <summary>
+		/// Die laufende Transaktion zurücksetzen
+		/// </summary>
+		public void TransactionRollback()
+		{
+			if (!IsOpen)
+				return;
+			if (_tran != null)
+			{
+				_tran.Rollback();
+				_tran.Dispose();
+				_tran = null;
+			}
+			_isTransactionPending = false;
+		}
+
+		/// <summary>
+		/// Die laufende Transaktion abschließen
+		/// </summary>
+		public void TransactionFinish()
+		{
+			if (!IsOpen)
+				return;
+			if (_tran != null)
+			{
+				_tran.Commit();
+				_tran.Dispose();
+				_tran = null;
+			}
+			_isTransactionPending = false;
 		}
 
 		/// <summary>
@@ -802,6 +879,46 @@ namespace Dorsario.Data.ObjectDb
 		}
 
 		/// <summary>
+		/// Prüfen ob für den Typ eine Tabelle vorhanden ist
+		/// </summary>
+		public bool TypeRegistered<T>()
+		{
+			return TableExists(typeof(T));
+		}
+
+		/// <summary>
+		/// Einen Index über ein Feld anlegen, falls er noch nicht vorhanden ist
+		/// </summary>
+		/// <param name="fieldName">Das Feld.</param>
+		/// <param name="unique">true wenn der Index eindeutig sein soll</param>
+		public void CreateIndexTable<T>(string fieldName, bool unique) where T : DbObject
+		{
+			Type t = typeof(T);
+			string indexName = "IDX" + fieldName;
+			string table = Common.GetTableName(t);
+
+			lock (_connection)
+			{
+				using (MySqlCommand cmd = _connection.CreateCommand())
+				{
+					// MySQL knows no CREATE INDEX IF NOT EXISTS, so the index is looked up first
+					cmd.CommandText = "SHOW INDEX FROM " + table + " WHERE Key_name = ?name;";
+					cmd.Parameters.AddWithValue("?name", indexName);
+					if (cmd.ExecuteScalar() != null)
+						return;
+				}
+				// TEXT and BLOB columns can only be indexed over a prefix
+				string def = GetFieldDefinition(t, fieldName);
+				string column = (def.Contains(" TEXT ") || def.Contains(" BLOB ")) ? fieldName + "(255)" : fieldName;
+				using (MySqlCommand cmd = _connection.CreateCommand())
+				{
+					cmd.CommandText = "CREATE " + (unique ? "UNIQUE " : "") + "INDEX " + indexName + " ON " + table + "(" + column + ");";
+					cmd.ExecuteNonQuery();
+				}
+			}
+		}
+
+		/// <summary>
 		/// Löschen aller Objektypen aus der Datenbank
 		/// </summary>
 		public void Clear()
@@ -1006,6 +1123,22 @@ namespace Dorsario.Data.ObjectDb
 		}
 
 		/// <summary>
+		/// Eine Menge von Objekten in einer Transaktion in den Datenbankcontainer speichern.
+		/// </summary>
+		/// <param name="dbObjects">Die zu speichernden Objekte.</param>
+		public void StoreObjects<T>(List<T> dbObjects) where T : DbObject
+		{
+			using (MySqlTransaction tran = _connection.BeginTransaction())
+			{
+				foreach (T obj in dbObjects)
+				{
+					StoreObject(obj);
+				}
+				tran.Commit();
+			}
+		}
+
+		/// <summary>
 		/// Abrufen eines Objektes anhand seiner Id bei explizit bekanntem Datentyp.
 		/// Methode zum Abrufen eines bestimmten Objektes anhand seiner Id aus der Datenbank
 		/// Ist das Objekt nicht vorhanden, wird NULL zurück geliefert.
@@ -1089,7 +1222,7 @@ namespace Dorsario.Data.ObjectDb
 		/// <param name="filter">Der Abfragefilter.</param>
 		/// <param name="orderRule">Sortierregel</param>
 		/// <returns>Das Datenbankobjekt.</returns>
-		private DbObject GetObject(Type t, DbFilter filter, DbOrderRule orderRule)
+		public DbObject GetObject(Type t, DbFilter filter, DbOrderRule orderRule)
 		{
 			DbObject obj = null;
 			MySqlDataReader dr = null;
@@ -1339,6 +1472,23 @@ namespace Dorsario.Data.ObjectDb
 		public List<T> Select<T>(DbFilter filter, DbOrderRule orderRule) where T : DbObject
 		{
             return Select(typeof(T), filter, orderRule).ConvertAll(l => l as T);
+		}
+
+		/// <summary>
+		/// Methode zum Abfragen von Objekten (mit Angabe des einzuhaltenden Filter-Objektes,
+		/// der Sortierung und der Gruppierung) eines bestimmen Datentyps aus dem Datenbankcontainer
+		/// </summary>
+		/// <typeparam name="T">Datentyp.</typeparam>
+		/// <param name="filter">Filter-Objekt</param>
+		/// <param name="orderRule">Sortierregel</param>
+		/// <param name="groupby">Felder nach denen gruppiert wird</param>
+		/// <returns>Liste mit gefunden Objekten</returns>
+		public List<T> Select<T>(DbFilter filter, DbOrderRule orderRule, string[] groupby) where T : DbObject
+		{
+			var parameters = new List<MySqlParameter>();
+			string filterStr = DbFilterBaseToSql(filter, parameters);
+			string groupStr = groupby == null ? null : string.Join(", ", groupby);
+			return Select(typeof(T), filterStr, DbOrderRuleToSql(orderRule), groupStr, parameters).ConvertAll(g => g as T);
 		}
 
 		/// <summary>

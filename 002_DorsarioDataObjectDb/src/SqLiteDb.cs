@@ -305,6 +305,10 @@ namespace Dorsario.Data.ObjectDb
                 }
             }
             q += "))";
+            if (filter.Not)
+            {
+                q = "(NOT" + q + ")";
+            }
             return q;
         }
 
@@ -369,7 +373,7 @@ namespace Dorsario.Data.ObjectDb
             for (curRule = rule; curRule != null; curRule = curRule.SubOrderRule)
             {
                 q += curRule.FieldName;
-                if (curRule.Direction == EOrderDirection.Asc)
+                if (curRule.Direction == ESortDirection.Ascending)
                 {
                     q += " ASC, ";
                 }
@@ -790,6 +794,8 @@ namespace Dorsario.Data.ObjectDb
 
                     foreach (var t in table)
                     {
+                        // sqlite_sequence (kept by AUTOINCREMENT) belongs to SQLite and may not be dropped
+                        if (t.StartsWith("sqlite_")) continue;
                         getTableQuery = "DROP TABLE " + t;
                         var dropCmd = _connection.CreateCommand();
                         dropCmd.CommandText = getTableQuery;
@@ -938,13 +944,13 @@ namespace Dorsario.Data.ObjectDb
             {
                 selQuery += " WHERE " + filterStr;
             }
-            if (!String.IsNullOrEmpty(sortStr))
-            {
-                selQuery += " ORDER BY " + sortStr;
-            }
             if (!String.IsNullOrEmpty(groupStr))
             {
                 selQuery += " GROUP BY " + groupStr;
+            }
+            if (!String.IsNullOrEmpty(sortStr))
+            {
+                selQuery += " ORDER BY " + sortStr;
             }
             selQuery += ";";
             return ExecSelectQuery(t, selQuery);
