@@ -190,6 +190,9 @@ namespace ModControlNew {
 
             gCurrentDevice.Controls.Add(_ActiveUC);
             gCurrentDevice.AutoSize = false;
+            // Mono puts the box back to its designer size when AutoSize goes off; it fills the panel
+            // within its margins before the window is sized, so the anchors carry it from there.
+            gCurrentDevice.Size = gCurrentDevice.Parent.ClientSize - new Size(6, 3);
 
             // Main_Resize is detached while Size is set here and reattached at the end, so it only
             // runs for resizes that come from elsewhere.
