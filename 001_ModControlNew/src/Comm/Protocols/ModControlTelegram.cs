@@ -20,7 +20,7 @@ namespace ModControlNew.Comm.Protocols
         /// <summary>
         /// standard ctor with first three telegram values
         /// </summary>
-        public ModControlTelegram(int address, EModControlCommand cmd, string[] data)
+        public ModControlTelegram(int address, EModControlCommand cmd, params string[] data)
         {
             // Address is stored without range checks.
             _Address = address;
@@ -28,6 +28,14 @@ namespace ModControlNew.Comm.Protocols
             // The caller's array reference is kept, not copied, so later changes to it show here.
             // Null is accepted.
             _Data = data;
+        }
+
+        /// <summary>
+        /// ctor with the command given as its byte value
+        /// </summary>
+        public ModControlTelegram(int address, byte cmd, string[] data)
+            : this(address, (EModControlCommand)cmd, data)
+        {
         }
 
         public string telegramVar
