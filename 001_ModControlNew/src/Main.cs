@@ -133,7 +133,9 @@ namespace ModControlNew {
         /// Selects the given device and shows its overview
         /// </summary>
         private void SetActiveDevice(Device dev) {
-            this.CloseAndSaveActiveDevice(false);
+            if (!this.CloseAndSaveActiveDevice(false)) {
+                return;
+            }
 
             this.SendControlToPanel(new OverviewUC(dev));
             this._ActiveDevice = dev;
@@ -144,13 +146,13 @@ namespace ModControlNew {
         /// <summary>
         /// Deactivates connection controls etc. Call before changing device or db-object
         /// </summary>
-        private void CloseAndSaveActiveDevice(bool clearPanel) {
+        private bool CloseAndSaveActiveDevice(bool clearPanel) {
 
-            // While the overview is connected, this returns without clearing the panel, storing
-            // the device or resetting _ActiveDevice.
+            // While the overview is connected, this returns false without clearing the panel,
+            // storing the device or resetting _ActiveDevice.
             if (this._ActiveUC is OverviewUC && (this._ActiveUC as OverviewUC).IsConnected == true) {
                 MessageBox.Show(Properties.Resources.Str_Die_Verbindung_wurde_nicht_ordnungsgemäss_beendet_, Properties.Resources.Str_Warnung, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
 
             if (clearPanel) {
@@ -165,6 +167,7 @@ namespace ModControlNew {
 
             this._ActiveDevice = null;
             tDeviceInfo.Text = "";
+            return true;
         }
 
         /// <summary>
