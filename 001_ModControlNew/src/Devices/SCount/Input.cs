@@ -36,6 +36,17 @@ namespace ModControlNew.Devices.SCount
             Both = 2
         }
 
+        /// <summary>
+        /// Physical input positions of the RVM-2/3/4 modules (GM2Config): K1 and K2, then S3 and S4.
+        /// </summary>
+        public enum PhysicalInputs : uint
+        {
+            K1 = 0,
+            K2 = 1,
+            S3 = 2,
+            S4 = 3
+        }
+
         #region Properties
 
         private string _Name;
@@ -162,8 +173,10 @@ namespace ModControlNew.Devices.SCount
             {
                 // Every read queries the database by the stored name, so the result is a fresh
                 // lookup and setting properties on it does not change this input; assign a
-                // template back through the setter instead.
-                UnitCostTemplate ret = Core.Db.GetObject<UnitCostTemplate>(new FindUnitCostTemplate(_UnitCostTemplateName));
+                // template back through the setter instead. An empty name is not looked up, since
+                // the name filter would find every template with it.
+                UnitCostTemplate ret = String.IsNullOrEmpty(_UnitCostTemplateName) ? null
+                    : Core.Db.GetObject<UnitCostTemplate>(new FindUnitCostTemplate(_UnitCostTemplateName));
                 if (ret == null)
                 {
                     // If no template matches the stored name, including the empty name set by the

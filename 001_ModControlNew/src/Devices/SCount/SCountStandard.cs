@@ -2,7 +2,7 @@
 
 using System;
 using System.Collections.Generic;
-using Dorsario.Data;
+using ObjectDb = Dorsario.Data.ObjectDb;
 using ModControlNew.Comm.Devices;
 using ModControlNew.Comm.Interfaces;
 using ModControlNew.Comm.Protocols;

@@ -540,12 +540,12 @@ namespace ModControlNew.Devices.SCount.UI
             // pOutput
             // 
             this.pOutput.Controls.Add(this.pOutSwitch);
+            this.pOutput.Controls.Add(this.pOutPulse);
             resources.ApplyResources(this.pOutput, "pOutput");
             this.pOutput.Name = "pOutput";
             // 
             // pOutSwitch
             // 
-            this.pOutSwitch.Controls.Add(this.pOutPulse);
             this.pOutSwitch.Controls.Add(this.label11);
             this.pOutSwitch.Controls.Add(this.bSwitchOn);
             this.pOutSwitch.Controls.Add(this.bSwitchOff);

@@ -252,12 +252,26 @@ namespace ModControlNew.Devices.SCount.UI
                             olvInputs.RefreshObject(inp);
                         } break;
 
+                    case EModControlCommand.InitCounter:
                     case EModControlCommand.GetCounterValue: // Get a single Value
                         {
                             Int32 pos = Convert.ToInt32(t.Data[0]);
                             Int64 val = Convert.ToInt64(t.Data[1]);
                             tCounterValue.Text = val.ToString();
                         }
+                        break;
+
+                    case EModControlCommand.SetMsg:
+                    case EModControlCommand.GetMsg:
+                        // Reply layout is slot number, text; the slot is the key in Messages.
+                        _device.Messages[Convert.ToInt32(t.Data[0])].Value = t.Data[1];
+                        olvMessages.RefreshObjects(_device.Messages);
+                        break;
+
+                    case EModControlCommand.SetContact:
+                    case EModControlCommand.GetContact:
+                        _device.Numbers[Convert.ToInt32(t.Data[0])].Value = t.Data[1];
+                        olvNumbers.RefreshObjects(_device.Numbers);
                         break;
 
                     case EModControlCommand.SetAddr:
@@ -309,11 +323,11 @@ namespace ModControlNew.Devices.SCount.UI
             telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetUTC));
             telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetAllOutStates));
 
-            // messages
-            for (int i = 0; i < 3; i++)
+            // messages and contacts: every slot that TransferSettingsToDevice writes
+            for (int i = 0; i < _device.Messages.Count; i++)
             {
-                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetContentByNumber, new string[] { (i).ToString() }));
-                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetContentByMsg, new string[] { (i).ToString() }));
+                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetContact, new string[] { (i).ToString() }));
+                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetMsg, new string[] { (i).ToString() }));
             }
 
             //inputs
@@ -347,12 +361,12 @@ namespace ModControlNew.Devices.SCount.UI
             // messages
             foreach (KeyValPair<int, string> i in _device.Messages)
             {
-                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.SetCntNum, new string[] { i.Key.ToString(), i.Value }));
+                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.SetMsg, new string[] { i.Key.ToString(), i.Value }));
             }
             // numbers
             foreach (KeyValPair<int, string> i in _device.Numbers)
             {
-                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.SetCntMsg, new string[] { i.Key.ToString(), i.Value }));
+                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.SetContact, new string[] { i.Key.ToString(), i.Value }));
             }
 
             //inputs
@@ -518,7 +532,7 @@ namespace ModControlNew.Devices.SCount.UI
             }
 
             Input inp = (Input)sel;
-            ModControlTelegram t = new ModControlTelegram(_device.Address, EModControlCommand.SetCounterValue, new string[] { inp.PhysicalPos.ToString(), value.ToString() });
+            ModControlTelegram t = new ModControlTelegram(_device.Address, EModControlCommand.InitCounter, new string[] { inp.PhysicalPos.ToString(), value.ToString() });
             OnDataRequest(t);
         }
 
