@@ -118,6 +118,8 @@ namespace ModControlNew.UI
                     _Commands.Insert(curIndex - 1, command);
                 }
                 olvCommands.SetObjects(_Commands);
+                // Re-reads the ticks now that the rows exist, as after adding.
+                olvCommands.RefreshObjects(_Commands);
                 // Re-selecting keeps the moved command selected, so the button can be pressed
                 // again.
                 olvCommands.SelectObject(command);
@@ -141,6 +143,7 @@ namespace ModControlNew.UI
                     _Commands.Insert(curIndex + 1, command);
                 }
                 olvCommands.SetObjects(_Commands);
+                olvCommands.RefreshObjects(_Commands);
                 olvCommands.SelectObject(command);
 
             }
@@ -152,7 +155,10 @@ namespace ModControlNew.UI
         private void olvCommands_ItemChecked(object sender, ItemCheckedEventArgs e)
         {
             // Ticks set by the aspect getter also raise this event; only changes made with the
-            // cursor over a row are written back to IsEnabled.
+            // cursor over a row are written back to IsEnabled. Ticks set while the form is built
+            // come from no user; asking the list for positions then would create its window too
+            // early (under Mono its column header is then never drawn).
+            if (!olvCommands.IsHandleCreated) return;
             System.Drawing.Point mousePoint = olvCommands.PointToClient(Cursor.Position);
             if (olvCommands.GetItemAt(mousePoint.X, mousePoint.Y) != null)
             {

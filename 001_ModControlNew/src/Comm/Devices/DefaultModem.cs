@@ -242,7 +242,7 @@ namespace ModControlNew.Comm.Devices
                     if (ToneDial)
                         _ATCommandQueue.Enqueue(new ATCommand("Wählen", "ATDT" + _Number, new ATCommandResponse("CONNECT"), _DialTimeout));
                     else
-                        _ATCommandQueue.Enqueue(new ATCommand("Wählen", "ATD0W" + _Number, new ATCommandResponse("CONNECT"), _DialTimeout));
+                        _ATCommandQueue.Enqueue(new ATCommand("Wählen", "ATDP" + _Number, new ATCommandResponse("CONNECT"), _DialTimeout));
                     // Sends only the head of the queue; every later command is sent from the
                     // DataReceived handler once the active one gets an OK response, so the queue
                     // is worked through strictly one command at a time.
