@@ -110,6 +110,8 @@ namespace ModControlNew.UI
                 // The path is stored only after the file opened and closed without error, so a
                 // failed attempt leaves the previous file selected.
                 Properties.Settings.Default.SQLiteFile = neueDatei;
+                // Mono's binding misses the settings' change notice, so the file box is refreshed here.
+                textBox1.DataBindings["Text"].ReadValue();
             }
             catch (Exception ex)
             {
@@ -140,6 +142,7 @@ namespace ModControlNew.UI
                 Core.Db.OpenOrCreate();
                 Core.Db.Close();
                 Properties.Settings.Default.SQLiteFile = neueDatei;
+                textBox1.DataBindings["Text"].ReadValue();
             }
             catch (Exception ex)
             {
