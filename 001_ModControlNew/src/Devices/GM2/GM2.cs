@@ -14,6 +14,37 @@ namespace ModControlNew.Devices.GM2
     [Serializable]
     class GM2 : Device
     {
+        /// <summary>
+        /// Counter numbers beyond the input counters 0 to 2. The count of input S4 is counter 7
+        /// (named S3 here); 8 to 12 exist on GM4 only.
+        /// </summary>
+        public enum PhysicalCounterInputs
+        {
+            Battery1 = 3,
+            Battery2 = 4,
+            Time = 5,
+            LogSMSInterval = 6,
+            S3 = 7,
+            PressureLimit = 8,
+            PressureTriggerValue = 9,
+            NetQuality = 10,
+            Pressure = 11,
+            Temperature = 12
+        }
+
+        /// <summary>
+        /// Message numbers beyond the input messages 0 and 1. The reply to BatteryLow (5) carries
+        /// the serial number.
+        /// </summary>
+        public enum PhysicalMessages
+        {
+            Names = 2,
+            EMail = 3,
+            PressureSensorExceeded = 4,
+            BatteryLow = 5,
+            StalePass = 6
+        }
+
         #region Attributes
 
         [DataField]
@@ -228,7 +259,7 @@ namespace ModControlNew.Devices.GM2
 
         public override IDevOverviewUI CreateOverviewControl()
         {
-            return new GM2Overview();
+            return new GM2Overview(this);
         }
 
         public override ModControlNew.Interfaces.IDevConfigUI CreateConfigControl()

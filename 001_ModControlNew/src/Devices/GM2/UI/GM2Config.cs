@@ -1,4 +1,4 @@
-using Core;
+using static ModControlNew.Core;
 using ModControlNew.Comm;
 using ModControlNew.Comm.Protocols;
 using ModControlNew.Devices;
@@ -344,8 +344,9 @@ namespace ModControlNew.Devices.GM2.UI
                                 // interpret bytes
                                 _GMx.GetInput(0).UnitScale = bytes[0];
                                 _GMx.GetInput(1).UnitScale = bytes[1];
-                                // In compatibility mode the byte for input 2 is not applied.
-                                if (!cServiceCompatibilityMode.Checked)
+                                // In compatibility mode, and on two-input devices, the byte for
+                                // input 2 is not applied.
+                                if (!cServiceCompatibilityMode.Checked && _GMx.GetInputs().Count > 2)
                                 {
                                     _GMx.GetInput(2).UnitScale = bytes[2];
                                 }

@@ -1,0 +1,275 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Dorsario.Data.ObjectDb;
+using ModControlNew.Comm;
+using ModControlNew.Comm.Devices;
+using ModControlNew.Comm.Interfaces;
+using ModControlNew.Comm.Protocols;
+using ModControlNew.Comm.Wrappers;
+using ModControlNew.Devices.GM2;
+using ModControlNew.Devices.GM2.UI;
+using ModControlNew.Devices.SCount;
+using ModControlNew.Interfaces;
+using SoltaRo.Devices.GM2;
+using Xunit;
+
+namespace ModControlNew.Tests
+{
+    /// <summary>
+    /// RVM-2/3/4 (GM2, GM3, GM4): GM2Config and GM2Overview through CommProvider and ModControl to the device
+    /// stand-in and back through DataUpdate into the model, then the rules GM2Config rests on.
+    /// </summary>
+    [Collection("Core")]
+    public class GM2Tests
+    {
+        static long _StandInId = 520000;
+
+        /// <summary>
+        /// Sends what a panel requests (also requests raised while replies are handled) and hands each reply
+        /// to the panel on this thread.
+        /// </summary>
+        sealed class Link : IDisposable
+        {
+            readonly CommProvider _Provider;
+            readonly BlockingCollection<Telegram> _Replies = new BlockingCollection<Telegram>();
+            readonly Queue<List<Telegram>> _Requests = new Queue<List<Telegram>>();
+
+            public Link()
+            {
+                if (Core.Log == null)
+                    Core.Log = new Logging(new SqLiteDb(Path.GetTempFileName(), false));
+                _Provider = new CommProvider(new TransparentCommDevice(),
+                    new ModControlDeviceStandIn { Id = (ulong)Interlocked.Increment(ref _StandInId) }, new TransparentWrapper(), new ModControl());
+                _Provider.CommReport += (s, e) =>
+                {
+                    if (e.CommEvent == ECommEvent.DataReceived || e.CommEvent == ECommEvent.TelegramError || e.CommEvent == ECommEvent.Timeout)
+                        _Replies.Add(e.CommEvent == ECommEvent.DataReceived ? e.Telegram : null);
+                };
+                _Provider.Connect();
+            }
+
+            public void Request(object sender, List<Telegram> telegrams)
+            {
+                _Requests.Enqueue(new List<Telegram>(telegrams));
+            }
+
+            public void Run(Action<Telegram> dataUpdate)
+            {
+                while (_Requests.Count > 0)
+                {
+                    List<Telegram> sent = _Requests.Dequeue();
+                    _Provider.SendTelegrams(sent);
+                    foreach (Telegram t in sent)
+                    {
+                        Telegram reply;
+                        Assert.True(_Replies.TryTake(out reply, 5000));
+                        Assert.NotNull(reply);
+                        dataUpdate(reply);
+                    }
+                }
+            }
+
+            public void Dispose()
+            {
+                _Provider.Disconnect();
+                _Provider.Dispose();
+            }
+        }
+
+        static T Find<T>(Control panel, string name) where T : Control
+        {
+            return (T)panel.Controls.Find(name, true).Single();
+        }
+
+        static ModControlTelegram Tele(EModControlCommand cmd, params string[] data)
+        {
+            return new ModControlTelegram(1, cmd, data);
+        }
+
+        /// <summary>
+        /// Runs a write (version query, then the telegrams) without a device and returns what it sent.
+        /// </summary>
+        static List<Telegram> Write(GM2Config cfg, string version)
+        {
+            List<Telegram> sent = new List<Telegram>();
+            cfg.Request += (s, t) => sent.AddRange(t);
+            cfg.TransferSettingsToDevice();
+            cfg.DataUpdate(Tele(EModControlCommand.GetProtocolVer, version));
+            return sent;
+        }
+
+        static string[] Sent(List<Telegram> sent, EModControlCommand cmd, string first)
+        {
+            return sent.Cast<ModControlTelegram>().Single(t => t.Command == cmd && t.Data[0] == first).Data;
+        }
+
+        /// <summary>
+        /// Closes the message boxes the panel shows while the action runs and returns their captions.
+        /// </summary>
+        static List<string> Dialogs(Action action)
+        {
+            List<string> captions = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        captions.Add(f.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return captions;
+        }
+
+        [Fact]
+        public void ConfigurationWrittenIsReadBackIntoANewModel()
+        {
+            GM3 written = new GM3 { Identification = "Keller Nord" };
+            Input alarm = written.GetInput(2);
+            alarm.Mode = Input.InputMode.Trigger;
+            alarm.TriggerEdge = Input.InputTriggerEdge.Rising;
+            alarm.Contacts.AddRange(new uint[] { 1, 3 });
+            alarm.MsgNum = 1;
+            alarm.CustomValue2 = 5;
+            written.Messages[1].Value = "Wasser im Keller";
+            written.Numbers[1].Key = "Hausmeister";
+            written.Numbers[1].Value = "+4917012345";
+            written.EMailActive = true;
+            written.EMailAddress = "wart@example.org";
+
+            using (Link link = new Link())
+            {
+                GM2Config cfg = new GM2Config(written);
+                cfg.Request += link.Request;
+                cfg.TransferSettingsToDevice();
+                link.Run(cfg.DataUpdate);
+
+                GM3 read = new GM3();
+                GM2Config cfg2 = new GM2Config(read);
+                cfg2.Request += link.Request;
+                cfg2.RequestSettingsFromDevice();
+                link.Run(cfg2.DataUpdate);
+                Assert.True(cfg2.VerifyAndApply());
+
+                Assert.Equal("Keller Nord", read.Identification);
+                Assert.Equal(Input.InputMode.Trigger, read.GetInput(2).Mode);
+                Assert.Equal(Input.InputTriggerEdge.Rising, read.GetInput(2).TriggerEdge);
+                Assert.Equal(new uint[] { 1, 3 }, read.GetInput(2).Contacts.OrderBy(c => c));
+                Assert.Equal(1, read.GetInput(2).MsgNum);
+                Assert.Equal(5, read.GetInput(2).CustomValue2);
+                Assert.Equal("Wasser im Keller", read.Messages[1].Value);
+                Assert.Equal("Hausmeister", read.Numbers[1].Key);
+                Assert.Equal("+4917012345", read.Numbers[1].Value);
+                Assert.True(Find<CheckBox>(cfg2, "cEMailSMS").Checked);
+                Assert.Equal("wart@example.org", read.EMailAddress);
+                Assert.StartsWith("RVM", Find<TextBox>(cfg2, "tSerialNumber").Text);
+            }
+        }
+
+        [Fact]
+        public void OverviewShowsTheCountersOfAllInputs()
+        {
+            using (Link link = new Link())
+            {
+                link.Request(null, new List<Telegram> {
+                    Tele(EModControlCommand.InitCounter, "1", "42"), Tele(EModControlCommand.InitCounter, "7", "99") });
+                link.Run(t => { });
+
+                GM4 gm4 = new GM4();
+                GM2Overview overview = (GM2Overview)gm4.CreateOverviewControl();
+                overview.Request += link.Request;
+                overview.RefreshData();
+                link.Run(overview.DataUpdate);
+
+                Assert.Equal(new uint[] { 0, 42, 0, 99 }, gm4.GetInputs().Select(i => i.Count));
+                Assert.Equal("99", Find<ListView>(overview, "lvInputs").Items[3].SubItems[2].Text);
+            }
+        }
+
+        [Fact]
+        public void GM3AndGM4NeedTheirProtocolVersion()
+        {
+            List<Telegram> sent = new List<Telegram>();
+            GM2Config cfg = new GM2Config(new GM4());
+            cfg.Request += (s, t) => sent.AddRange(t);
+            cfg.RequestSettingsFromDevice();
+            List<string> captions = Dialogs(() => cfg.DataUpdate(Tele(EModControlCommand.GetProtocolVer, "4")));
+            Assert.Single(sent);
+            Assert.Equal(new[] { SoltaRo.Properties.Resources.Str_Hinweis }, captions);
+
+            cfg.RequestSettingsFromDevice();
+            cfg.DataUpdate(Tele(EModControlCommand.GetProtocolVer, "5"));
+            Assert.Contains(sent, t => ((ModControlTelegram)t).Command == EModControlCommand.GetConfigIn);
+
+            // Version 4 and later take message texts of up to 20 characters only.
+            GM3 gm3 = new GM3();
+            gm3.Messages[0].Value = "Wasser im Keller, bitte sofort";
+            sent.Clear();
+            GM2Config cfg3 = new GM2Config(gm3);
+            captions = Dialogs(() => sent = Write(cfg3, "4"));
+            Assert.Single(sent);
+            Assert.Equal(new[] { SoltaRo.Properties.Resources.Str_Anpassung_erforderlich }, captions);
+        }
+
+        [Fact]
+        public void WriteBuildsContactMaskScalesAndSendTime()
+        {
+            GM2 gm2 = new GM2 { LogSMSTimeOfDay = new DateTime(2000, 1, 1, 17, 30, 0) };
+            gm2.GetInput(0).Mode = Input.InputMode.Trigger;
+            gm2.GetInput(0).Contacts.AddRange(new uint[] { 0, 3 });
+            gm2.GetInput(0).UnitScale = 7;
+            gm2.GetInput(1).UnitScale = 2;
+            List<Telegram> sent = Write(new GM2Config(gm2), "5");
+
+            Assert.Equal("9", Sent(sent, EModControlCommand.ConfigInput, "0")[3]);
+            Assert.Equal("519", Sent(sent, EModControlCommand.InitCounter, "6")[1]);
+            Assert.Equal("1730", Sent(sent, EModControlCommand.InitCounter, "5")[1]);
+            Assert.Equal(100, Sent(sent, EModControlCommand.SetMsg, "2")[1].Length);
+        }
+
+        [Fact]
+        public void RepliesAreDecodedIntoModelAndPanel()
+        {
+            if (Core.Log == null)
+                Core.Log = new Logging(new SqLiteDb(Path.GetTempFileName(), false));
+            GM4 gm4 = new GM4();
+            GM2Config cfg = new GM2Config(gm4);
+            cfg.DataUpdate(Tele(EModControlCommand.GetConfigIn, "1", "2", "2", "5", "1"));
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "6", 0x00010207.ToString()));
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "5", "745"));
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "9", "250"));
+
+            Input input = gm4.GetInput(1);
+            Assert.Equal(Input.InputMode.Special, input.Mode);
+            Assert.Equal(Input.InputTriggerEdge.Both, input.TriggerEdge);
+            Assert.Equal(new uint[] { 0, 2 }, input.Contacts.OrderBy(c => c));
+            Assert.Equal(new[] { 7, 2, 1, 0 }, gm4.GetInputs().Select(i => i.UnitScale));
+            Assert.Equal(new TimeSpan(7, 45, 0), gm4.LogSMSTimeOfDay.TimeOfDay);
+            Assert.Equal(250, gm4.PressureLimit);
+
+            Label pressure = Find<Label>(cfg, "lPressure"), temperature = Find<Label>(cfg, "lTemperature");
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "11", "750"));
+            Assert.Equal((-0.25).ToString("+0.000;-0.000;0"), pressure.Text);
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "11", "65535"));
+            Assert.Equal(SoltaRo.Properties.Resources.GM2Config_DataUpdate_Drucksensor_nicht_vorhanden_oder_defekt, pressure.Text);
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "12", "950"));
+            Assert.Equal((-5.0).ToString("+0.0;-0.0;0"), temperature.Text);
+            cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "12", "1235"));
+            Assert.Equal((23.5).ToString("+0.0;-0.0;0"), temperature.Text);
+
+            // A two-input GM2 has no byte for input 2 to apply.
+            GM2 gm2 = new GM2();
+            new GM2Config(gm2).DataUpdate(Tele(EModControlCommand.GetCounterValue, "6", "519"));
+            Assert.Equal(new[] { 7, 2 }, gm2.GetInputs().Select(i => i.UnitScale));
+        }
+    }
+}
