@@ -128,7 +128,7 @@ namespace SoltaRo.Properties {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die n-Kanal Logger und Störmeldemodul ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die {0}-Kanal Logger und Störmeldemodul ähnelt.
         /// </summary>
         internal static string Str__n_Kanal_Logger_und_Störmeldemodul_ {
             get {
