@@ -8,6 +8,9 @@ using ModControlNew.DbQueries;
 using Xunit;
 using Settings = SoltaRo.Properties.Settings;
 
+// The classes share Core's static state, and Mono trips when two threads load the form resources first at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ModControlNew.Tests
 {
     /// <summary>
