@@ -1,17 +1,10 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
-using Dorsario.Data.ObjectDb;
-using ModControlNew.Comm;
-using ModControlNew.Comm.Devices;
-using ModControlNew.Comm.Interfaces;
 using ModControlNew.Comm.Protocols;
-using ModControlNew.Comm.Wrappers;
 using ModControlNew.Devices.ControlledMeterGSM;
 using ModControlNew.Devices.ControlledMeterGSM.UI;
 using ModControlNew.Interfaces;
@@ -26,30 +19,12 @@ namespace ModControlNew.Tests
     [Collection("Core")]
     public class ControlledMeterGSMTests : IDisposable
     {
-        static long _StandInId = 710000;
-
-        readonly CommProvider _Provider;
-        readonly BlockingCollection<Telegram> _Replies = new BlockingCollection<Telegram>();
+        readonly StandInLink _Link = new StandInLink();
         readonly List<Telegram> _Sent = new List<Telegram>();
-
-        public ControlledMeterGSMTests()
-        {
-            if (Core.Log == null)
-                Core.Log = new Logging(new SqLiteDb(Path.GetTempFileName(), false));
-            _Provider = new CommProvider(new TransparentCommDevice(),
-                new ModControlDeviceStandIn { Id = (ulong)Interlocked.Increment(ref _StandInId) }, new TransparentWrapper(), new ModControl());
-            _Provider.CommReport += (s, e) =>
-            {
-                if (e.CommEvent == ECommEvent.DataReceived || e.CommEvent == ECommEvent.TelegramError || e.CommEvent == ECommEvent.Timeout)
-                    _Replies.Add(e.CommEvent == ECommEvent.DataReceived ? e.Telegram : null);
-            };
-            _Provider.Connect();
-        }
 
         public void Dispose()
         {
-            _Provider.Disconnect();
-            _Provider.Dispose();
+            _Link.Dispose();
         }
 
         ControlledMeterGSMConfig Panel(ControlledMeterGSM meter)
@@ -66,24 +41,15 @@ namespace ModControlNew.Tests
         string Exchange(ControlledMeterGSMConfig panel)
         {
             string run = null;
-            _Provider.SendTelegrams(new List<Telegram>(_Sent));
-            foreach (Telegram unused in _Sent)
+            _Link.Exchange(_Sent, reply =>
             {
-                Telegram reply;
-                Assert.True(_Replies.TryTake(out reply, 5000));
                 ModControlTelegram t = Assert.IsType<ModControlTelegram>(reply);
                 if (t.Command == EModControlCommand.RunFirmwareUpdate)
                     run = t.Data[0];
                 else
                     panel.DataUpdate(t);
-            }
-            _Sent.Clear();
+            });
             return run;
-        }
-
-        static T Find<T>(Control panel, string name) where T : Control
-        {
-            return (T)panel.Controls.Find(name, true).Single();
         }
 
         static void Call(object panel, string method, params object[] args)
@@ -129,7 +95,7 @@ namespace ModControlNew.Tests
         {
             using (ControlledMeterGSMConfig panel = Panel(new ControlledMeterGSM()))
             {
-                TextBox meter = Find<TextBox>(panel, "tMeterValue");
+                TextBox meter = StandInLink.Find<TextBox>(panel, "tMeterValue");
                 meter.Text = "12345";
                 Call(panel, "bSetMeterValue_Click", null, EventArgs.Empty);
                 Exchange(panel);
@@ -140,7 +106,7 @@ namespace ModControlNew.Tests
 
                 Call(panel, "bTimeSync_Click", null, EventArgs.Empty);
                 Exchange(panel);
-                Assert.Equal(System.Drawing.Color.LightGreen, Find<TextBox>(panel, "tTimeDelta").BackColor);
+                Assert.Equal(System.Drawing.Color.LightGreen, StandInLink.Find<TextBox>(panel, "tTimeDelta").BackColor);
             }
         }
 
@@ -155,16 +121,16 @@ namespace ModControlNew.Tests
                 Call(panel, "button2_Click", null, EventArgs.Empty);
                 Assert.Equal("1", Exchange(panel));
 
-                Find<TextBox>(panel, "tFirmwareFileLocation").Text = file;
+                StandInLink.Find<TextBox>(panel, "tFirmwareFileLocation").Text = file;
                 Call(panel, "ProcessUpdateSelection", false);
                 // Serial, firmware info, 464 bytes in chunks of 200, 200 and 64, then the run command.
                 Assert.Equal(3, _Sent.Count(t => ((ModControlTelegram)t).Command == EModControlCommand.FirmwareData));
                 Assert.Equal("0", Exchange(panel));
-                Assert.Equal("2.3.45", Find<TextBox>(panel, "tUpdateVersion").Text);
+                Assert.Equal("2.3.45", StandInLink.Find<TextBox>(panel, "tUpdateVersion").Text);
 
                 Call(panel, "bGetFirmwareVersion_Click", null, EventArgs.Empty);
                 Exchange(panel);
-                Assert.Equal("2.3.45", Find<TextBox>(panel, "tDeviceVersion").Text);
+                Assert.Equal("2.3.45", StandInLink.Find<TextBox>(panel, "tDeviceVersion").Text);
             }
         }
 

@@ -1,16 +1,10 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Dorsario.Data.ObjectDb;
-using ModControlNew.Comm;
-using ModControlNew.Comm.Devices;
-using ModControlNew.Comm.Interfaces;
 using ModControlNew.Comm.Protocols;
-using ModControlNew.Comm.Wrappers;
 using ModControlNew.Devices.GM2;
 using ModControlNew.Devices.GM2.UI;
 using ModControlNew.Devices.SCount;
@@ -27,65 +21,6 @@ namespace ModControlNew.Tests
     [Collection("Core")]
     public class GM2Tests
     {
-        static long _StandInId = 520000;
-
-        /// <summary>
-        /// Sends what a panel requests (also requests raised while replies are handled) and hands each reply
-        /// to the panel on this thread.
-        /// </summary>
-        sealed class Link : IDisposable
-        {
-            readonly CommProvider _Provider;
-            readonly BlockingCollection<Telegram> _Replies = new BlockingCollection<Telegram>();
-            readonly Queue<List<Telegram>> _Requests = new Queue<List<Telegram>>();
-
-            public Link()
-            {
-                if (Core.Log == null)
-                    Core.Log = new Logging(new SqLiteDb(Path.GetTempFileName(), false));
-                _Provider = new CommProvider(new TransparentCommDevice(),
-                    new ModControlDeviceStandIn { Id = (ulong)Interlocked.Increment(ref _StandInId) }, new TransparentWrapper(), new ModControl());
-                _Provider.CommReport += (s, e) =>
-                {
-                    if (e.CommEvent == ECommEvent.DataReceived || e.CommEvent == ECommEvent.TelegramError || e.CommEvent == ECommEvent.Timeout)
-                        _Replies.Add(e.CommEvent == ECommEvent.DataReceived ? e.Telegram : null);
-                };
-                _Provider.Connect();
-            }
-
-            public void Request(object sender, List<Telegram> telegrams)
-            {
-                _Requests.Enqueue(new List<Telegram>(telegrams));
-            }
-
-            public void Run(Action<Telegram> dataUpdate)
-            {
-                while (_Requests.Count > 0)
-                {
-                    List<Telegram> sent = _Requests.Dequeue();
-                    _Provider.SendTelegrams(sent);
-                    foreach (Telegram t in sent)
-                    {
-                        Telegram reply;
-                        Assert.True(_Replies.TryTake(out reply, 5000));
-                        Assert.NotNull(reply);
-                        dataUpdate(reply);
-                    }
-                }
-            }
-
-            public void Dispose()
-            {
-                _Provider.Disconnect();
-                _Provider.Dispose();
-            }
-        }
-
-        static T Find<T>(Control panel, string name) where T : Control
-        {
-            return (T)panel.Controls.Find(name, true).Single();
-        }
-
         static ModControlTelegram Tele(EModControlCommand cmd, params string[] data)
         {
             return new ModControlTelegram(1, cmd, data);
@@ -146,18 +81,19 @@ namespace ModControlNew.Tests
             written.EMailActive = true;
             written.EMailAddress = "wart@example.org";
 
-            using (Link link = new Link())
+            List<Telegram> requested = new List<Telegram>();
+            using (StandInLink link = new StandInLink())
             {
                 GM2Config cfg = new GM2Config(written);
-                cfg.Request += link.Request;
+                cfg.Request += (s, t) => requested.AddRange(t);
                 cfg.TransferSettingsToDevice();
-                link.Run(cfg.DataUpdate);
+                link.Exchange(requested, cfg.DataUpdate);
 
                 GM3 read = new GM3();
                 GM2Config cfg2 = new GM2Config(read);
-                cfg2.Request += link.Request;
+                cfg2.Request += (s, t) => requested.AddRange(t);
                 cfg2.RequestSettingsFromDevice();
-                link.Run(cfg2.DataUpdate);
+                link.Exchange(requested, cfg2.DataUpdate);
                 Assert.True(cfg2.VerifyAndApply());
 
                 Assert.Equal("Keller Nord", read.Identification);
@@ -169,29 +105,29 @@ namespace ModControlNew.Tests
                 Assert.Equal("Wasser im Keller", read.Messages[1].Value);
                 Assert.Equal("Hausmeister", read.Numbers[1].Key);
                 Assert.Equal("+4917012345", read.Numbers[1].Value);
-                Assert.True(Find<CheckBox>(cfg2, "cEMailSMS").Checked);
+                Assert.True(StandInLink.Find<CheckBox>(cfg2, "cEMailSMS").Checked);
                 Assert.Equal("wart@example.org", read.EMailAddress);
-                Assert.StartsWith("RVM", Find<TextBox>(cfg2, "tSerialNumber").Text);
+                Assert.StartsWith("RVM", StandInLink.Find<TextBox>(cfg2, "tSerialNumber").Text);
             }
         }
 
         [Fact]
         public void OverviewShowsTheCountersOfAllInputs()
         {
-            using (Link link = new Link())
+            using (StandInLink link = new StandInLink())
             {
-                link.Request(null, new List<Telegram> {
-                    Tele(EModControlCommand.InitCounter, "1", "42"), Tele(EModControlCommand.InitCounter, "7", "99") });
-                link.Run(t => { });
+                List<Telegram> requested = new List<Telegram> {
+                    Tele(EModControlCommand.InitCounter, "1", "42"), Tele(EModControlCommand.InitCounter, "7", "99") };
+                link.Exchange(requested, t => { });
 
                 GM4 gm4 = new GM4();
                 GM2Overview overview = (GM2Overview)gm4.CreateOverviewControl();
-                overview.Request += link.Request;
+                overview.Request += (s, t) => requested.AddRange(t);
                 overview.RefreshData();
-                link.Run(overview.DataUpdate);
+                link.Exchange(requested, overview.DataUpdate);
 
                 Assert.Equal(new uint[] { 0, 42, 0, 99 }, gm4.GetInputs().Select(i => i.Count));
-                Assert.Equal("99", Find<ListView>(overview, "lvInputs").Items[3].SubItems[2].Text);
+                Assert.Equal("99", StandInLink.Find<ListView>(overview, "lvInputs").Items[3].SubItems[2].Text);
             }
         }
 
@@ -256,7 +192,7 @@ namespace ModControlNew.Tests
             Assert.Equal(new TimeSpan(7, 45, 0), gm4.LogSMSTimeOfDay.TimeOfDay);
             Assert.Equal(250, gm4.PressureLimit);
 
-            Label pressure = Find<Label>(cfg, "lPressure"), temperature = Find<Label>(cfg, "lTemperature");
+            Label pressure = StandInLink.Find<Label>(cfg, "lPressure"), temperature = StandInLink.Find<Label>(cfg, "lTemperature");
             cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "11", "750"));
             Assert.Equal((-0.25).ToString("+0.000;-0.000;0"), pressure.Text);
             cfg.DataUpdate(Tele(EModControlCommand.GetCounterValue, "11", "65535"));

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -8,11 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
 using Dorsario.Data.ObjectDb;
-using ModControlNew.Comm;
-using ModControlNew.Comm.Devices;
-using ModControlNew.Comm.Interfaces;
 using ModControlNew.Comm.Protocols;
-using ModControlNew.Comm.Wrappers;
 using ModControlNew.DbData;
 using ModControlNew.Devices.SCount;
 using ModControlNew.Devices.SCount.UI;
@@ -29,48 +24,6 @@ namespace ModControlNew.Tests
     [Collection("Core")]
     public class SCountTests
     {
-        static long _StandInId = 700000;
-
-        /// <summary>
-        /// Sends the telegrams a panel requested and hands each reply to the panel on this thread.
-        /// </summary>
-        sealed class Link : IDisposable
-        {
-            readonly CommProvider _Provider;
-            readonly BlockingCollection<Telegram> _Replies = new BlockingCollection<Telegram>();
-
-            public Link()
-            {
-                _Provider = new CommProvider(new TransparentCommDevice(),
-                    new ModControlDeviceStandIn { Id = (ulong)Interlocked.Increment(ref _StandInId) }, new TransparentWrapper(), new ModControl());
-                _Provider.CommReport += (s, e) =>
-                {
-                    if (e.CommEvent == ECommEvent.DataReceived || e.CommEvent == ECommEvent.TelegramError || e.CommEvent == ECommEvent.Timeout)
-                        _Replies.Add(e.CommEvent == ECommEvent.DataReceived ? e.Telegram : null);
-                };
-                _Provider.Connect();
-            }
-
-            public void Exchange(List<Telegram> sent, Action<Telegram> dataUpdate)
-            {
-                _Provider.SendTelegrams(new List<Telegram>(sent));
-                for (int i = 0; i < sent.Count; i++)
-                {
-                    Telegram reply;
-                    Assert.True(_Replies.TryTake(out reply, 5000));
-                    Assert.NotNull(reply);
-                    dataUpdate(reply);
-                }
-                sent.Clear();
-            }
-
-            public void Dispose()
-            {
-                _Provider.Disconnect();
-                _Provider.Dispose();
-            }
-        }
-
         static void OpenDatabase()
         {
             string log = Path.GetTempFileName(), db = Path.GetTempFileName();
@@ -79,11 +32,6 @@ namespace ModControlNew.Tests
             Settings.Default.SQLiteFile = db;
             Assert.True(Core.InitDatabase());
             Core.Db.OpenOrCreate();
-        }
-
-        static T Find<T>(Control panel, string name) where T : Control
-        {
-            return (T)panel.Controls.Find(name, true).Single();
         }
 
         [Fact]
@@ -103,7 +51,7 @@ namespace ModControlNew.Tests
 
             SCountStandard read = new SCountStandard();
             List<Telegram> sent = new List<Telegram>();
-            using (Link link = new Link())
+            using (StandInLink link = new StandInLink())
             using (SCountStandardConfig writer = new SCountStandardConfig(written))
             using (SCountStandardConfig reader = new SCountStandardConfig(read))
             {
@@ -164,12 +112,12 @@ namespace ModControlNew.Tests
             SCountStandard dev = new SCountStandard();
             Core.Db.StoreObject(dev);
             List<Telegram> sent = new List<Telegram>();
-            using (Link link = new Link())
+            using (StandInLink link = new StandInLink())
             using (SCountStandardOverview overview = new SCountStandardOverview(dev))
             {
                 overview.CreateControl();
                 overview.Request += (s, t) => sent.AddRange(t);
-                TreeView tree = Find<TreeView>(overview, "tInputsOutputs");
+                TreeView tree = StandInLink.Find<TreeView>(overview, "tInputsOutputs");
                 // Each reply rebuilds the tree, so the pair's node is picked again before each menu click.
                 Func<string, ToolStripItem> menu = name =>
                 {
@@ -194,7 +142,7 @@ namespace ModControlNew.Tests
                 Assert.True(values[0].Count > values[1].Count && values[1].Count > 0);
                 Assert.Equal(2, Core.Db.GetObject<SCountStandard>(dev.Id).GetInput(0).Values.Count);
                 tree.SelectedNode = tree.Nodes[0];
-                ObjectListView list = Find<ObjectListView>(overview, "olvValues");
+                ObjectListView list = StandInLink.Find<ObjectListView>(overview, "olvValues");
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal(values[0].Count.ToString(), list.Items[0].SubItems[1].Text);
             }
@@ -216,10 +164,10 @@ namespace ModControlNew.Tests
                 overview.DataUpdate(new ModControlTelegram(1, EModControlCommand.GetCounterValue, "0", "1000"));
                 overview.DataUpdate(new ModControlTelegram(1, EModControlCommand.GetCounterValue, "0", "1500"));
                 overview.DataUpdate(new ModControlTelegram(1, EModControlCommand.GetCounterValue, "9", "1"));
-                TreeView tree = Find<TreeView>(overview, "tInputsOutputs");
+                TreeView tree = StandInLink.Find<TreeView>(overview, "tInputsOutputs");
                 tree.SelectedNode = tree.Nodes[0];
 
-                ListView.ListViewItemCollection rows = Find<ObjectListView>(overview, "olvValues").Items;
+                ListView.ListViewItemCollection rows = StandInLink.Find<ObjectListView>(overview, "olvValues").Items;
                 Assert.Equal(2, rows.Count);
                 Assert.Equal(new[] { "1500", 1.5 + " m3", 0.15.ToString() }, new[] { rows[0].SubItems[1].Text, rows[0].SubItems[2].Text, rows[0].SubItems[3].Text });
                 Assert.Equal(new[] { 1 + " m3", "0" }, new[] { rows[1].SubItems[2].Text, rows[1].SubItems[3].Text });
