@@ -229,9 +229,7 @@ namespace Dorsario.Data.ObjectDb
 		{
 			if (!TableExists(t))
 			{
-				// A missing table gives null, not an empty list. A table that exists but has no
-				// matching rows gives an empty list.
-				return null;
+				return new List<DbObject>();
 			}
 
 			string table = Common.GetTableName(t);
@@ -1128,13 +1126,14 @@ namespace Dorsario.Data.ObjectDb
 		/// <param name="dbObjects">Die zu speichernden Objekte.</param>
 		public void StoreObjects<T>(List<T> dbObjects) where T : DbObject
 		{
-			using (MySqlTransaction tran = _connection.BeginTransaction())
+			using (MySqlTransaction tran = _isTransactionPending ? null : _connection.BeginTransaction())
 			{
 				foreach (T obj in dbObjects)
 				{
 					StoreObject(obj);
 				}
-				tran.Commit();
+				if (tran != null)
+					tran.Commit();
 			}
 		}
 

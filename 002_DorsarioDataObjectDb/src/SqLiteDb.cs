@@ -935,7 +935,7 @@ namespace Dorsario.Data.ObjectDb
         {
             if (!TableExists(t))
             {
-                return null;
+                return new List<DbObject>();
             }
             string tableName = Common.GetTableName(t);
             string selQuery = "SELECT ";

@@ -94,6 +94,8 @@ namespace Dorsario.Data.ObjectDb.Tests
                 Assert.False(db.TypeRegistered<Group>());
                 db.Clear();
                 Assert.False(db.TypeRegistered<Item>());
+                Assert.Empty(db.Select<Item>());
+                Assert.Empty(db.Select(typeof(Item), new DbBasicFilter("Name", "a2")));
             }
         }
 
@@ -134,6 +136,7 @@ namespace Dorsario.Data.ObjectDb.Tests
                 db.TransactionBegin(IsolationLevel.Serializable);
                 Assert.True(db.IsTransactionPending);
                 Add(db, "gone", 1);
+                db.StoreObjects(new List<Item> { new Item { Name = "gone too" } });
                 db.TransactionRollback();
                 Assert.False(db.IsTransactionPending);
                 Assert.Equal(0UL, db.Count<Item>());
