@@ -28,6 +28,7 @@ namespace ModControlNew.Comm.Devices.UI
         /// </summary>
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DefaultModemConfig));
             this.lNumber = new System.Windows.Forms.Label();
             this.tNumber = new System.Windows.Forms.TextBox();
             this.gbDialMode = new System.Windows.Forms.GroupBox();
@@ -44,64 +45,43 @@ namespace ModControlNew.Comm.Devices.UI
             // 
             // lNumber
             // 
-            this.lNumber.AutoSize = true;
-            this.lNumber.Location = new System.Drawing.Point(12, 15);
+            resources.ApplyResources(this.lNumber, "lNumber");
             this.lNumber.Name = "lNumber";
-            this.lNumber.Size = new System.Drawing.Size(68, 13);
-            this.lNumber.TabIndex = 0;
-            this.lNumber.Text = "Rufnummer:";
             // 
             // tNumber
             // 
-            this.tNumber.Location = new System.Drawing.Point(130, 12);
+            resources.ApplyResources(this.tNumber, "tNumber");
             this.tNumber.Name = "tNumber";
-            this.tNumber.Size = new System.Drawing.Size(182, 20);
-            this.tNumber.TabIndex = 1;
             // 
             // gbDialMode
             // 
             this.gbDialMode.Controls.Add(this.rbPulseDial);
             this.gbDialMode.Controls.Add(this.rbToneDial);
-            this.gbDialMode.Location = new System.Drawing.Point(12, 42);
+            resources.ApplyResources(this.gbDialMode, "gbDialMode");
             this.gbDialMode.Name = "gbDialMode";
-            this.gbDialMode.Size = new System.Drawing.Size(300, 48);
-            this.gbDialMode.TabIndex = 2;
             this.gbDialMode.TabStop = false;
-            this.gbDialMode.Text = "Wahlverfahren";
             // 
             // rbToneDial
             // 
-            this.rbToneDial.AutoSize = true;
-            this.rbToneDial.Location = new System.Drawing.Point(12, 20);
+            resources.ApplyResources(this.rbToneDial, "rbToneDial");
             this.rbToneDial.Name = "rbToneDial";
-            this.rbToneDial.Size = new System.Drawing.Size(110, 17);
-            this.rbToneDial.TabIndex = 0;
             this.rbToneDial.TabStop = true;
-            this.rbToneDial.Text = "Tonwahl (MFV)";
             this.rbToneDial.UseVisualStyleBackColor = true;
             // 
             // rbPulseDial
             // 
-            this.rbPulseDial.AutoSize = true;
-            this.rbPulseDial.Location = new System.Drawing.Point(150, 20);
+            resources.ApplyResources(this.rbPulseDial, "rbPulseDial");
             this.rbPulseDial.Name = "rbPulseDial";
-            this.rbPulseDial.Size = new System.Drawing.Size(110, 17);
-            this.rbPulseDial.TabIndex = 1;
-            this.rbPulseDial.Text = "Impulswahl (IWV)";
             this.rbPulseDial.UseVisualStyleBackColor = true;
             // 
             // lTimeOut
             // 
-            this.lTimeOut.AutoSize = true;
-            this.lTimeOut.Location = new System.Drawing.Point(12, 103);
+            resources.ApplyResources(this.lTimeOut, "lTimeOut");
             this.lTimeOut.Name = "lTimeOut";
-            this.lTimeOut.Size = new System.Drawing.Size(110, 13);
-            this.lTimeOut.TabIndex = 3;
-            this.lTimeOut.Text = "Wähl-Timeout [s]:";
             // 
             // nudTimeOut
             // 
-            this.nudTimeOut.Location = new System.Drawing.Point(130, 100);
+            resources.ApplyResources(this.nudTimeOut, "nudTimeOut");
             this.nudTimeOut.Maximum = new decimal(new int[] {
             120,
             0,
@@ -113,8 +93,6 @@ namespace ModControlNew.Comm.Devices.UI
             0,
             0});
             this.nudTimeOut.Name = "nudTimeOut";
-            this.nudTimeOut.Size = new System.Drawing.Size(70, 20);
-            this.nudTimeOut.TabIndex = 4;
             this.nudTimeOut.Value = new decimal(new int[] {
             60,
             0,
@@ -123,41 +101,31 @@ namespace ModControlNew.Comm.Devices.UI
             // 
             // bATCommands
             // 
-            this.bATCommands.Location = new System.Drawing.Point(12, 134);
+            resources.ApplyResources(this.bATCommands, "bATCommands");
             this.bATCommands.Name = "bATCommands";
-            this.bATCommands.Size = new System.Drawing.Size(150, 23);
-            this.bATCommands.TabIndex = 5;
-            this.bATCommands.Text = "AT-Befehle bearbeiten...";
             this.bATCommands.UseVisualStyleBackColor = true;
             this.bATCommands.Click += new System.EventHandler(this.bATCommands_Click);
             // 
             // bOK
             // 
+            resources.ApplyResources(this.bOK, "bOK");
             this.bOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.bOK.Location = new System.Drawing.Point(156, 172);
             this.bOK.Name = "bOK";
-            this.bOK.Size = new System.Drawing.Size(75, 23);
-            this.bOK.TabIndex = 6;
-            this.bOK.Text = "OK";
             this.bOK.UseVisualStyleBackColor = true;
             // 
             // bCancel
             // 
+            resources.ApplyResources(this.bCancel, "bCancel");
             this.bCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.bCancel.Location = new System.Drawing.Point(237, 172);
             this.bCancel.Name = "bCancel";
-            this.bCancel.Size = new System.Drawing.Size(75, 23);
-            this.bCancel.TabIndex = 7;
-            this.bCancel.Text = "Abbrechen";
             this.bCancel.UseVisualStyleBackColor = true;
             // 
             // DefaultModemConfig
             // 
+            resources.ApplyResources(this, "$this");
             this.AcceptButton = this.bOK;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.bCancel;
-            this.ClientSize = new System.Drawing.Size(324, 207);
             this.Controls.Add(this.bCancel);
             this.Controls.Add(this.bOK);
             this.Controls.Add(this.bATCommands);
@@ -172,7 +140,6 @@ namespace ModControlNew.Comm.Devices.UI
             this.Name = "DefaultModemConfig";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Modem-Einstellungen";
             this.gbDialMode.ResumeLayout(false);
             this.gbDialMode.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudTimeOut)).EndInit();

@@ -79,29 +79,55 @@ namespace ModControlNew.Devices.GM2.UI
         #region Designer generated code
 
         private ListView lvInputs;
+        private ColumnHeader chInput;
+        private ColumnHeader chName;
+        private ColumnHeader chCount;
+        private ColumnHeader chRead;
 
         private void InitializeComponent()
         {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GM2Overview));
             this.lvInputs = new System.Windows.Forms.ListView();
+            this.chInput = new System.Windows.Forms.ColumnHeader();
+            this.chName = new System.Windows.Forms.ColumnHeader();
+            this.chCount = new System.Windows.Forms.ColumnHeader();
+            this.chRead = new System.Windows.Forms.ColumnHeader();
             this.SuspendLayout();
             // 
             // lvInputs
             // 
-            this.lvInputs.Columns.Add("Eingang", 70);
-            this.lvInputs.Columns.Add("Bezeichnung", 120);
-            this.lvInputs.Columns.Add("Zählerstand", 100);
-            this.lvInputs.Columns.Add("Gelesen um", 90);
-            this.lvInputs.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvInputs.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+            this.chInput,
+            this.chName,
+            this.chCount,
+            this.chRead});
+            resources.ApplyResources(this.lvInputs, "lvInputs");
             this.lvInputs.FullRowSelect = true;
             this.lvInputs.GridLines = true;
             this.lvInputs.Name = "lvInputs";
             this.lvInputs.View = System.Windows.Forms.View.Details;
             // 
+            // chInput
+            // 
+            resources.ApplyResources(this.chInput, "chInput");
+            // 
+            // chName
+            // 
+            resources.ApplyResources(this.chName, "chName");
+            // 
+            // chCount
+            // 
+            resources.ApplyResources(this.chCount, "chCount");
+            // 
+            // chRead
+            // 
+            resources.ApplyResources(this.chRead, "chRead");
+            // 
             // GM2Overview
             // 
+            resources.ApplyResources(this, "$this");
             this.Controls.Add(this.lvInputs);
             this.Name = "GM2Overview";
-            this.Size = new System.Drawing.Size(400, 150);
             this.ResumeLayout(false);
         }
 
