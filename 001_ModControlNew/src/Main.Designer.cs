@@ -120,6 +120,7 @@ namespace ModControlNew
             this.tvDevices.HideSelection = false;
             this.tvDevices.Name = "tvDevices";
             this.tvDevices.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tvDevices_MouseUp);
+            this.tvDevices.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.tvDevices_BeforeSelect);
             this.tvDevices.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvDevices_AfterSelect);
             // 
             // gCurrentDevice
@@ -336,7 +337,6 @@ namespace ModControlNew
             // 
             this.tmiMainViewAutosizeShrink.Checked = global::SoltaRo.Properties.Settings.Default.ViewAutoShrink;
             this.tmiMainViewAutosizeShrink.CheckOnClick = true;
-            this.tmiMainViewAutosizeShrink.CheckState = System.Windows.Forms.CheckState.Checked;
             this.tmiMainViewAutosizeShrink.Name = "tmiMainViewAutosizeShrink";
             resources.ApplyResources(this.tmiMainViewAutosizeShrink, "tmiMainViewAutosizeShrink");
             this.tmiMainViewAutosizeShrink.CheckedChanged += new System.EventHandler(this.tmiMainViewAutosizeShrink_CheckedChanged);
@@ -345,7 +345,6 @@ namespace ModControlNew
             // 
             this.tmiMainViewAutosizeGrow.Checked = global::SoltaRo.Properties.Settings.Default.ViewAutoGrow;
             this.tmiMainViewAutosizeGrow.CheckOnClick = true;
-            this.tmiMainViewAutosizeGrow.CheckState = System.Windows.Forms.CheckState.Checked;
             this.tmiMainViewAutosizeGrow.Name = "tmiMainViewAutosizeGrow";
             resources.ApplyResources(this.tmiMainViewAutosizeGrow, "tmiMainViewAutosizeGrow");
             this.tmiMainViewAutosizeGrow.CheckedChanged += new System.EventHandler(this.tmiMainViewAutosizeGrow_CheckedChanged);

@@ -230,6 +230,13 @@ namespace ModControlNew {
 
         }
 
+        /// <summary>
+        /// A refused switch keeps the active device's node selected.
+        /// </summary>
+        private void tvDevices_BeforeSelect(object sender, TreeViewCancelEventArgs e) {
+            e.Cancel = !this.CloseAndSaveActiveDevice(false);
+        }
+
         private void tvDevices_AfterSelect(object sender, TreeViewEventArgs e) {
 
             // Group nodes carry a Type and the all-devices node has no Tag, so selecting either

@@ -153,8 +153,8 @@ namespace ModControlNew.Devices.ControlledMeterGSM
         }
 
         /// <summary>
-        /// Without a stored template of that name a default "kWh" template is returned, never null.
-        /// An empty name is not looked up, as the "Contains" filter would match any template.
+        /// Without a stored template of exactly that name a default "kWh" template is returned, never null.
+        /// An empty name is not looked up.
         /// </summary>
         public UnitCostTemplate UnitCostTemplate
         {
@@ -162,7 +162,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM
             {
                 UnitCostTemplate ret = null;
                 if (!String.IsNullOrEmpty(_UnitCostTemplateName))
-                    ret = Core.Db.GetObject<UnitCostTemplate>(new FindUnitCostTemplate(_UnitCostTemplateName));
+                    ret = Core.Db.GetObject<UnitCostTemplate>(new FindUnitCostTemplate(_UnitCostTemplateName) { CompareKind = ECompareKind.Equal });
                 if (ret == null)
                     ret = new UnitCostTemplate(SoltaRo.Properties.Resources.Str_Standard, "kWh", 1);
                 return ret;

@@ -173,10 +173,8 @@ namespace ModControlNew.Devices.SCount
             {
                 // Every read queries the database by the stored name, so the result is a fresh
                 // lookup and setting properties on it does not change this input; assign a
-                // template back through the setter instead. An empty name is not looked up, since
-                // the name filter would find every template with it.
-                UnitCostTemplate ret = String.IsNullOrEmpty(_UnitCostTemplateName) ? null
-                    : Core.Db.GetObject<UnitCostTemplate>(new FindUnitCostTemplate(_UnitCostTemplateName));
+                // template back through the setter instead.
+                UnitCostTemplate ret = Core.Db.GetObject<UnitCostTemplate>(new FindUnitCostTemplate(_UnitCostTemplateName) { CompareKind = ECompareKind.Equal });
                 if (ret == null)
                 {
                     // If no template matches the stored name, including the empty name set by the

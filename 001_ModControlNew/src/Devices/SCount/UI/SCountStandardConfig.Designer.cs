@@ -433,6 +433,7 @@ namespace ModControlNew.Devices.SCount.UI
             // 
             resources.ApplyResources(this.nPulsePerUnit, "nPulsePerUnit");
             this.nPulsePerUnit.Name = "nPulsePerUnit";
+            this.nPulsePerUnit.ValueChanged += new System.EventHandler(this.nPulsePerUnit_ValueChanged);
             // 
             // panTrigger
             // 

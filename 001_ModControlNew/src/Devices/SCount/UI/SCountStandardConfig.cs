@@ -626,6 +626,13 @@ namespace ModControlNew.Devices.SCount.UI
             }
         }
 
+        private void nPulsePerUnit_ValueChanged(object sender, EventArgs e)
+        {
+            Input input = olvInputs.GetSelectedObject() as Input;
+            if (input != null && input.Mode != Input.InputMode.Trigger)
+                input.UnitScale = (int)nPulsePerUnit.Value;
+        }
+
         private void olvOutputs_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (olvOutputs.SelectedObject == null)
