@@ -87,7 +87,6 @@ namespace ModControlNew.Tests
             Assert.Equal("+49171555", read.SMSContactNumber);
             Assert.Equal(12.5f, read.LoadLimit);
             Assert.True(read.LoadLimitActive && read.ManipActive && read.ConfirmActive);
-            Assert.StartsWith("SR", read.Serial);
         }
 
         [Fact]

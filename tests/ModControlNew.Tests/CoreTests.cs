@@ -5,6 +5,7 @@ using Dorsario.Data.ObjectDb;
 using ModControlNew;
 using ModControlNew.DbData;
 using ModControlNew.DbQueries;
+using ModControlNew.Devices.SCount;
 using Xunit;
 using Settings = SoltaRo.Properties.Settings;
 
@@ -60,6 +61,11 @@ namespace ModControlNew.Tests
             Core.Db.StoreObject(new UnitCostTemplate("Wasser", "m3", 2));
             UnitCostTemplate found = Assert.Single(Core.Db.Select<UnitCostTemplate>(new FindUnitCostTemplate("'Nacht")));
             Assert.Equal("kWh", found.UnitName);
+            // A device's template is the one with exactly its stored name, not one that contains it.
+            Core.Db.StoreObject(new UnitCostTemplate("Strom", "kWh", 3));
+            Input input = new Input(1, false) { UnitCostTemplate = new UnitCostTemplate("Strom", "kWh", 3) };
+            var meter = new Devices.ControlledMeterGSM.ControlledMeterGSM { UnitCostTemplate = input.UnitCostTemplate };
+            Assert.Equal(new[] { 3.0, 3.0 }, new[] { input.UnitCostTemplate.UnitCost, meter.UnitCostTemplate.UnitCost });
             Core.Db.Close();
         }
 

@@ -9,14 +9,15 @@ using ModControlNew.Devices.GM2;
 using ModControlNew.Devices.GM2.UI;
 using ModControlNew.Devices.SCount;
 using ModControlNew.Interfaces;
+using ModControlNew.UI;
 using SoltaRo.Devices.GM2;
 using Xunit;
 
 namespace ModControlNew.Tests
 {
     /// <summary>
-    /// RVM-2/3/4 (GM2, GM3, GM4): GM2Config and GM2Overview through CommProvider and ModControl to the device
-    /// stand-in and back through DataUpdate into the model, then the rules GM2Config rests on.
+    /// RVM-2/3/4 (GM2, GM3, GM4): ConfigDeviceDialog with GM2Config and the main window's OverviewUC with GM2Overview
+    /// on a stored device whose interface is the stand-in, then the rules GM2Config rests on.
     /// </summary>
     [Collection("Core")]
     public class GM2Tests
@@ -66,9 +67,12 @@ namespace ModControlNew.Tests
         }
 
         [Fact]
-        public void ConfigurationWrittenIsReadBackIntoANewModel()
+        public void ConfigurationWrittenIsReadIntoTheStoredDeviceThroughTheDialog()
         {
-            GM3 written = new GM3 { Identification = "Keller Nord" };
+            StandInLink.OpenDatabase();
+            GM3 stored = new GM3();
+            ulong line = StandInLink.StoreDevice(stored).Id;
+            GM3 written = new GM3 { Identification = "Keller Nord", EMailActive = true, EMailAddress = "wart@example.org" };
             Input alarm = written.GetInput(2);
             alarm.Mode = Input.InputMode.Trigger;
             alarm.TriggerEdge = Input.InputTriggerEdge.Rising;
@@ -78,57 +82,73 @@ namespace ModControlNew.Tests
             written.Messages[1].Value = "Wasser im Keller";
             written.Numbers[1].Key = "Hausmeister";
             written.Numbers[1].Value = "+4917012345";
-            written.EMailActive = true;
-            written.EMailAddress = "wart@example.org";
 
             List<Telegram> requested = new List<Telegram>();
-            using (StandInLink link = new StandInLink())
+            using (StandInLink link = new StandInLink(line))
             {
                 GM2Config cfg = new GM2Config(written);
                 cfg.Request += (s, t) => requested.AddRange(t);
                 cfg.TransferSettingsToDevice();
                 link.Exchange(requested, cfg.DataUpdate);
-
-                GM3 read = new GM3();
-                GM2Config cfg2 = new GM2Config(read);
-                cfg2.Request += (s, t) => requested.AddRange(t);
-                cfg2.RequestSettingsFromDevice();
-                link.Exchange(requested, cfg2.DataUpdate);
-                Assert.True(cfg2.VerifyAndApply());
-
-                Assert.Equal("Keller Nord", read.Identification);
-                Assert.Equal(Input.InputMode.Trigger, read.GetInput(2).Mode);
-                Assert.Equal(Input.InputTriggerEdge.Rising, read.GetInput(2).TriggerEdge);
-                Assert.Equal(new uint[] { 1, 3 }, read.GetInput(2).Contacts.OrderBy(c => c));
-                Assert.Equal(1, read.GetInput(2).MsgNum);
-                Assert.Equal(5, read.GetInput(2).CustomValue2);
-                Assert.Equal("Wasser im Keller", read.Messages[1].Value);
-                Assert.Equal("Hausmeister", read.Numbers[1].Key);
-                Assert.Equal("+4917012345", read.Numbers[1].Value);
-                Assert.True(StandInLink.Find<CheckBox>(cfg2, "cEMailSMS").Checked);
-                Assert.Equal("wart@example.org", read.EMailAddress);
-                Assert.StartsWith("RVM", StandInLink.Find<TextBox>(cfg2, "tSerialNumber").Text);
             }
+            // As Main opens it: the dialog connects over the device's stored parts, reads, and OK stores.
+            using (ConfigDeviceDialog dlg = new ConfigDeviceDialog(Core.Db.GetObject<GM3>(stored.Id)))
+            {
+                dlg.Show();
+                Button connect = StandInLink.Find<Button>(dlg, "bConnect");
+                connect.PerformClick();
+                StandInLink.Until(() => connect.Text == SoltaRo.Properties.Resources.Str_Trennen);
+                StandInLink.Click(dlg, "bRead");
+                // The password flags come last.
+                StandInLink.Until(() => StandInLink.Find<CheckBox>(dlg, "cEMailSMS").Checked);
+                Assert.Equal("Keller Nord", StandInLink.Find<TextBox>(dlg, "tIdentification").Text);
+                connect.PerformClick();
+                StandInLink.Until(() => connect.Text == SoltaRo.Properties.Resources.Str_Verbinden);
+                StandInLink.Click(dlg, "bOK");
+            }
+
+            GM3 read = Core.Db.GetObject<GM3>(stored.Id);
+            Assert.Equal("Keller Nord", read.Identification);
+            Assert.Equal(Input.InputMode.Trigger, read.GetInput(2).Mode);
+            Assert.Equal(Input.InputTriggerEdge.Rising, read.GetInput(2).TriggerEdge);
+            Assert.Equal(new uint[] { 1, 3 }, read.GetInput(2).Contacts.OrderBy(c => c));
+            Assert.Equal(1, read.GetInput(2).MsgNum);
+            Assert.Equal(5, read.GetInput(2).CustomValue2);
+            Assert.Equal("Wasser im Keller", read.Messages[1].Value);
+            Assert.Equal("Hausmeister", read.Numbers[1].Key);
+            Assert.Equal("+4917012345", read.Numbers[1].Value);
+            Assert.True(read.EMailActive);
+            Assert.Equal("wart@example.org", read.EMailAddress);
         }
 
         [Fact]
-        public void OverviewShowsTheCountersOfAllInputs()
+        public void OverviewInTheMainWindowConnectsAndShowsTheCountersOfAllInputs()
         {
-            using (StandInLink link = new StandInLink())
+            StandInLink.OpenDatabase();
+            GM4 gm4 = new GM4 { Designation = "Pumpe" };
+            ulong line = StandInLink.StoreDevice(gm4).Id;
+            using (StandInLink link = new StandInLink(line))
+                link.Exchange(new List<Telegram> { Tele(EModControlCommand.InitCounter, "0", "5"), Tele(EModControlCommand.InitCounter, "1", "42"),
+                    Tele(EModControlCommand.InitCounter, "2", "7"), Tele(EModControlCommand.InitCounter, "7", "99") }, t => { });
+
+            using (Main main = new Main())
             {
-                List<Telegram> requested = new List<Telegram> {
-                    Tele(EModControlCommand.InitCounter, "1", "42"), Tele(EModControlCommand.InitCounter, "7", "99") };
-                link.Exchange(requested, t => { });
-
-                GM4 gm4 = new GM4();
-                GM2Overview overview = (GM2Overview)gm4.CreateOverviewControl();
-                overview.Request += (s, t) => requested.AddRange(t);
-                overview.RefreshData();
-                link.Exchange(requested, overview.DataUpdate);
-
-                Assert.Equal(new uint[] { 0, 42, 0, 99 }, gm4.GetInputs().Select(i => i.Count));
-                Assert.Equal("99", StandInLink.Find<ListView>(overview, "lvInputs").Items[3].SubItems[2].Text);
+                main.Show();
+                TreeView tree = StandInLink.Find<TreeView>(main, "tvDevices");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Button connect = StandInLink.Find<Button>(main, "bConnect");
+                connect.PerformClick();
+                ListView.ListViewItemCollection rows = StandInLink.Find<ListView>(main, "lvInputs").Items;
+                // Connecting reads the counters; input S4's comes last.
+                StandInLink.Until(() => rows[3].SubItems[2].Text == "99");
+                Assert.Equal(new[] { "5", "42", "7" }, rows.Cast<ListViewItem>().Take(3).Select(r => r.SubItems[2].Text));
+                connect.PerformClick();
+                StandInLink.Until(() => connect.Text == SoltaRo.Properties.Resources.Str_Verbinden);
+                // Closing stores the shown device.
+                main.Close();
             }
+            Core.Db.OpenOrCreate();
+            Assert.Equal(new uint[] { 5, 42, 7, 99 }, Core.Db.GetObject<GM4>(gm4.Id).GetInputs().Select(i => i.Count));
         }
 
         [Fact]

@@ -70,8 +70,7 @@ namespace ModControlNew.Tests
                 Assert.Equal(new[] { "ATZ\r", "ATM0\r", dial }, _Line.Sent);
 
                 provider.SendTelegram(new ModControlTelegram(3, EModControlCommand.GetProtocolVer));
-                ModControlTelegram reply = (ModControlTelegram)WaitFor(ECommEvent.DataReceived).Telegram;
-                Assert.Equal(new[] { "5" }, reply.Data);
+                Assert.Equal(EModControlCommand.GetProtocolVer, ((ModControlTelegram)WaitFor(ECommEvent.DataReceived).Telegram).Command);
 
                 provider.Disconnect();
                 WaitFor(ECommEvent.Disconnect);

@@ -1,19 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BrightIdeasSoftware;
-using Dorsario.Data.ObjectDb;
 using ModControlNew.Comm.Protocols;
 using ModControlNew.DbData;
 using ModControlNew.Devices.SCount;
 using ModControlNew.Devices.SCount.UI;
 using ModControlNew.Interfaces;
 using Xunit;
-using Settings = SoltaRo.Properties.Settings;
+using static ModControlNew.Tests.StandInLink;
 
 namespace ModControlNew.Tests
 {
@@ -24,16 +21,6 @@ namespace ModControlNew.Tests
     [Collection("Core")]
     public class SCountTests
     {
-        static void OpenDatabase()
-        {
-            string log = Path.GetTempFileName(), db = Path.GetTempFileName();
-            Core.Log = new Logging(new SqLiteDb(log, false));
-            Settings.Default.MySQLDbActive = false;
-            Settings.Default.SQLiteFile = db;
-            Assert.True(Core.InitDatabase());
-            Core.Db.OpenOrCreate();
-        }
-
         [Fact]
         public void ConfigurationWrittenIsReadBackIntoANewModel()
         {
@@ -77,6 +64,20 @@ namespace ModControlNew.Tests
             Assert.Equal(Output.EOutputSwitchMode.Pulse, read.GetOutput(2).SwitchMode);
             Assert.Equal(500u, read.GetOutput(2).PulseTime);
             Assert.Equal(Output.EOutputSwitchMode.Switch, read.GetOutput(1).SwitchMode);
+        }
+
+        [Fact]
+        public void PulsesPerUnitGoIntoTheSelectedCounterInput()
+        {
+            OpenDatabase();
+            SCountStandard dev = new SCountStandard();
+            using (SCountStandardConfig config = new SCountStandardConfig(dev))
+            {
+                config.CreateControl();
+                StandInLink.Find<ObjectListView>(config, "olvInputs").SelectObject(dev.GetInputs()[1]);
+                StandInLink.Find<NumericUpDown>(config, "nPulsePerUnit").Value = 1000;
+            }
+            Assert.Equal(new[] { 100, 1000 }, new[] { dev.GetInputs()[0].UnitScale, dev.GetInputs()[1].UnitScale });
         }
 
         [Fact]
