@@ -178,35 +178,20 @@ namespace ModControlNew.UI
                 BeginInvoke(new CommReportHandler(Provider_CommReport), sender, e);
                 return;
             }
+            lStatus.Text = OverviewUC.StatusText(e) ?? lStatus.Text;
             switch (e.CommEvent)
             {
                 case ECommEvent.Connect:
-                    lStatus.Text = Resources.Str_Verbindung_hergestellt_;
                     bConnect.Text = Resources.Str_Trennen;
                     break;
                 case ECommEvent.Disconnect:
-                    lStatus.Text = Resources.Str_Verbindung_wurde_getrennt_;
                     bConnect.Text = Resources.Str_Verbinden;
                     break;
                 case ECommEvent.ConnectionError:
-                    lStatus.Text = Resources.Str_Verbindungsversuch_fehlgeschlagen_;
                     MessageBox.Show(Resources.Str_Verbindungsversuch_fehlgeschlagen_ + Environment.NewLine + e.Message, Resources.Str_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 case ECommEvent.DataReceived:
-                    lStatus.Text = Resources.Str_Daten_empfangen_;
                     _Config.DataUpdate(e.Telegram);
-                    break;
-                case ECommEvent.Timeout:
-                    lStatus.Text = Resources.Str_Gerät_antwortet_nicht_;
-                    break;
-                case ECommEvent.TelegramError:
-                    lStatus.Text = Resources.Str_Übertragungsfehler__Vorgang_wurde_abgebrochen_;
-                    break;
-                case ECommEvent.NotConnected:
-                    lStatus.Text = Resources.Str_Um_diese_Aktion_auszuführen_müssen_sie_eine_Verbindung_zum_Gerät_herstellen_;
-                    break;
-                case ECommEvent.Status:
-                    lStatus.Text = e.Message;
                     break;
             }
         }

@@ -106,38 +106,42 @@ namespace ModControlNew.UI
             // Reports of an earlier, already closed connection are ignored.
             if (provider != _Provider)
                 return;
+            lStatus.Text = StatusText(e) ?? lStatus.Text;
             switch (e.CommEvent)
             {
                 case ECommEvent.Connect:
-                    lStatus.Text = Resources.Str_Verbindung_hergestellt_;
                     _Overview.RefreshData();
                     break;
                 case ECommEvent.Disconnect:
-                    lStatus.Text = Resources.Str_Verbindung_wurde_getrennt_;
                     CloseProvider();
                     break;
                 case ECommEvent.ConnectionError:
-                    lStatus.Text = Resources.Str_Verbindungsversuch_fehlgeschlagen_;
                     if (!_Provider.IsConnected)
                         CloseProvider();
                     MessageBox.Show(Resources.Str_Verbindungsversuch_fehlgeschlagen_ + Environment.NewLine + e.Message, Resources.Str_Fehler, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 case ECommEvent.DataReceived:
-                    lStatus.Text = Resources.Str_Daten_empfangen_;
                     _Overview.DataUpdate(e.Telegram);
                     break;
-                case ECommEvent.Timeout:
-                    lStatus.Text = Resources.Str_Gerät_antwortet_nicht_;
-                    break;
-                case ECommEvent.TelegramError:
-                    lStatus.Text = Resources.Str_Übertragungsfehler__Vorgang_wurde_abgebrochen_;
-                    break;
-                case ECommEvent.NotConnected:
-                    lStatus.Text = Resources.Str_Um_diese_Aktion_auszuführen_müssen_sie_eine_Verbindung_zum_Gerät_herstellen_;
-                    break;
-                case ECommEvent.Status:
-                    lStatus.Text = e.Message;
-                    break;
+            }
+        }
+
+        /// <summary>
+        /// The status line's text for a report, also shown by the configuration dialog; null leaves the line as it is.
+        /// </summary>
+        internal static string StatusText(CommReportEventArgs e)
+        {
+            switch (e.CommEvent)
+            {
+                case ECommEvent.Connect: return Resources.Str_Verbindung_hergestellt_;
+                case ECommEvent.Disconnect: return Resources.Str_Verbindung_wurde_getrennt_;
+                case ECommEvent.ConnectionError: return Resources.Str_Verbindungsversuch_fehlgeschlagen_;
+                case ECommEvent.DataReceived: return Resources.Str_Daten_empfangen_;
+                case ECommEvent.Timeout: return Resources.Str_Gerät_antwortet_nicht_;
+                case ECommEvent.TelegramError: return Resources.Str_Übertragungsfehler__Vorgang_wurde_abgebrochen_;
+                case ECommEvent.NotConnected: return Resources.Str_Um_diese_Aktion_auszuführen_müssen_sie_eine_Verbindung_zum_Gerät_herstellen_;
+                case ECommEvent.Status: return e.Message;
+                default: return null;
             }
         }
 
