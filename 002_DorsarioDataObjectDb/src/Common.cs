@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using System.Collections;
@@ -91,7 +92,7 @@ namespace Dorsario.Data.ObjectDb
 			}
 			else
 			{
-				FieldInfo[] fis = t.GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public | BindingFlags.FlattenHierarchy);
+				List<FieldInfo> fis = GetDataFields(t);
 				foreach(FieldInfo f in fis)
 				{
 					object[] atrs = f.GetCustomAttributes(typeof(PrimaryKeyAttribute), true);
@@ -141,8 +142,8 @@ namespace Dorsario.Data.ObjectDb
 			}
 			else
 			{
-				GetDataFields(o.GetType());
-				dataFieldInfo = o.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
+				fi = GetDataFields(o.GetType());
+				dataFieldInfo = fi.Find(f => f.Name == fieldName);
 			}
 			if (dataFieldInfo == null)
 			{
@@ -160,7 +161,7 @@ namespace Dorsario.Data.ObjectDb
 				val = Convert.ChangeType(val, fieldBackingType);
 			}
 
-			if(FieldRequiresSerialization(dataFieldInfo.FieldType))
+			if(FieldRequiresSerialization(dataFieldInfo.FieldType) && val != null)
 			{
 				MemoryStream sr = new MemoryStream();
 				BinaryFormatter f = new BinaryFormatter();
@@ -228,8 +229,8 @@ namespace Dorsario.Data.ObjectDb
 			}
 			else
 			{
-				GetDataFields(o.GetType());
-				dataFieldInfo = o.GetType().GetField(fieldName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
+				fi = GetDataFields(o.GetType());
+				dataFieldInfo = fi.Find(f => f.Name == fieldName);
 			}
 			if (dataFieldInfo == null)
 			{
@@ -272,6 +273,7 @@ namespace Dorsario.Data.ObjectDb
 
 					MemoryStream st = new MemoryStream((byte[])value);
 					BinaryFormatter bf = new BinaryFormatter();
+					bf.Binder = new DataFieldBinder(dataFieldInfo.DeclaringType.Assembly);
 					value = bf.Deserialize(st);
 					dataFieldInfo.SetValue(o, value);
 				}
@@ -295,6 +297,52 @@ namespace Dorsario.Data.ObjectDb
 			{
 				throw new System.InvalidCastException("Unable to assign value (" + value + ") to datafield ("+fieldName+") type.", e);
 			}
+		}
+	}
+
+	/// <summary>
+	/// Lets the BinaryFormatter build only the types a data field can hold: those of the assembly that declares the field,
+	/// enums, primitive values, strings and the generic collections of mscorlib over such types.
+	/// </summary>
+	internal sealed class DataFieldBinder : SerializationBinder
+	{
+		private readonly Assembly _FieldAssembly;
+
+		internal DataFieldBinder(Assembly fieldAssembly)
+		{
+			_FieldAssembly = fieldAssembly;
+		}
+
+		public override Type BindToType(string assemblyName, string typeName)
+		{
+			Type t = Type.GetType(typeName + ", " + assemblyName);
+			if (t == null || !IsAllowed(t))
+			{
+				throw new SerializationException("Type " + typeName + " can not be read from a data field.");
+			}
+			return t;
+		}
+
+		private bool IsAllowed(Type t)
+		{
+			if (t.HasElementType)
+			{
+				return IsAllowed(t.GetElementType());
+			}
+			if (t.IsGenericType)
+			{
+				foreach (Type arg in t.GetGenericArguments())
+				{
+					if (!IsAllowed(arg))
+					{
+						return false;
+					}
+				}
+				t = t.GetGenericTypeDefinition();
+			}
+			// System.UnitySerializationHolder carries the Type values a field may hold.
+			return t.Assembly == _FieldAssembly || t.IsEnum || t.IsPrimitive || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime)
+				|| (t.Assembly == typeof(object).Assembly && (t.Namespace == "System.Collections.Generic" || t.FullName == "System.UnitySerializationHolder"));
 		}
 	}
 }

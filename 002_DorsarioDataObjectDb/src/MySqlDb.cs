@@ -87,10 +87,8 @@ namespace Dorsario.Data.ObjectDb
 		/// <returns>Die Feld-Definition.</returns>
 		private string GetFieldDefinition(Type t, string fieldName)
 		{
-			// Reflection um Infos über das Objekt zu erhalten
-			BindingFlags flags = BindingFlags.FlattenHierarchy | BindingFlags.Instance | BindingFlags.Public |
-								 BindingFlags.NonPublic;
-			FieldInfo f = t.GetField(fieldName, flags);
+			// Das Datenfeld suchen, auch ein privates einer Basisklasse
+			FieldInfo f = Common.GetDataFields(t).Find(d => d.Name == fieldName);
 
 			// FeldName SQL-Type
 			string fieldDef = fieldName + " ";
@@ -283,31 +281,38 @@ namespace Dorsario.Data.ObjectDb
 
 			MySqlDataReader dr = cmd.ExecuteReader();
 			var result = new List<DbObject>();
-			while (dr.Read())
+			try
 			{
-				// The type needs a parameterless constructor. A column with no matching field
-				// raises MissingFieldException, which is skipped, while any other exception from
-				// setting a value propagates.
-				object obj = Activator.CreateInstance(t);
-
-				// Alle Werte eintragen
-				for (int cnt = 0; cnt < dr.FieldCount; cnt++)
+				while (dr.Read())
 				{
-					try
-					{
-						Common.SetDataFieldValue(obj, dr.GetName(cnt), dr[cnt]);
-					}
-					catch (MissingFieldException)
-					{
-						// Feld kann natürlich in einem anderen Typ vorhanden sein. Deswegen Ingnorieren
-					}
-				}
+					// The type needs a parameterless constructor. A column with no matching field
+					// raises MissingFieldException, which is skipped, while any other exception from
+					// setting a value propagates.
+					object obj = Activator.CreateInstance(t);
 
-				result.Add(obj as DbObject);
+					// Alle Werte eintragen
+					for (int cnt = 0; cnt < dr.FieldCount; cnt++)
+					{
+						try
+						{
+							Common.SetDataFieldValue(obj, dr.GetName(cnt), dr[cnt]);
+						}
+						catch (MissingFieldException)
+						{
+							// Feld kann natürlich in einem anderen Typ vorhanden sein. Deswegen Ingnorieren
+						}
+					}
+
+					result.Add(obj as DbObject);
+				}
+			}
+			finally
+			{
+				// Auch bei einem Fehler den Reader schließen, sonst bleibt die Verbindung belegt
+				dr.Close();
 			}
 
 			// Objekte zurück liefern (auch wenn leer)
-			dr.Close();
 			return result;
 		}
 
@@ -415,7 +420,7 @@ namespace Dorsario.Data.ObjectDb
 				return sql;
 			}
 
-			string pattern = basicFilter.Value.ToString();
+			object pattern = basicFilter.Value;
 
 			// Contains, EndsWith and StartsWith turn the value into a LIKE pattern. For the value
 			// "ab", Contains gives "%ab%", EndsWith gives "%ab" and StartsWith gives "ab%".
@@ -1223,6 +1228,10 @@ namespace Dorsario.Data.ObjectDb
 		/// <returns>Das Datenbankobjekt.</returns>
 		public DbObject GetObject(Type t, DbFilter filter, DbOrderRule orderRule)
 		{
+			// Ohne Tabelle gibt es das Objekt nicht
+			if (!TableExists(t))
+				return null;
+
 			DbObject obj = null;
 			MySqlDataReader dr = null;
 			try
@@ -1284,8 +1293,10 @@ namespace Dorsario.Data.ObjectDb
 			    }
 
 			}
-            catch (MySqlException)
-			{}
+            catch (MySqlException e)
+			{
+				throw new Exception(e.Message, e);
+			}
 			finally
 			{
 				if (dr != null) 

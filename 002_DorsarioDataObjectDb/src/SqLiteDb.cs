@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Data;
 using System.Reflection;
@@ -122,8 +123,7 @@ namespace Dorsario.Data.ObjectDb
         /// <returns>The definition for a table-creation.</returns>
         private static string GetFieldDefinition(Type t, string fieldName)
         {
-            var binding = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy;
-            var fInfo = t.GetField(fieldName, binding);
+            var fInfo = Common.GetDataFields(t).Find(f => f.Name == fieldName);
          
             string def = fieldName + " ";
             Type fType = fInfo.FieldType;
@@ -242,7 +242,17 @@ namespace Dorsario.Data.ObjectDb
             {
                 q += "%";
             }
-            string value = basicFilter.Value == null ? "" : basicFilter.Value.ToString();
+            // The value is written as SQLite stores it: booleans as 1/0, dates as ISO text, numbers without the culture's separators
+            object filterValue = basicFilter.Value;
+            if (filterValue is bool)
+            {
+                filterValue = (bool)filterValue ? 1 : 0;
+            }
+            if (filterValue is DateTime)
+            {
+                filterValue = ((DateTime)filterValue).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
+            }
+            string value = Convert.ToString(filterValue, CultureInfo.InvariantCulture);
             q += value.Replace("'", "''");
             if (basicFilter.CompareKind == ECompareKind.Contains || basicFilter.CompareKind == ECompareKind.StartsWith)
             {
@@ -447,6 +457,7 @@ namespace Dorsario.Data.ObjectDb
                             r.Close();
                             r.Dispose();
                         }
+                        throw;
                     }
                 }
             }
@@ -516,6 +527,7 @@ namespace Dorsario.Data.ObjectDb
             {
                 _tran.Rollback();
                 _tran.Dispose();
+                _tran = null;
             }
             _isTransactionPending = false;
         }
@@ -533,6 +545,7 @@ namespace Dorsario.Data.ObjectDb
             {
                 _tran.Commit();
                 _tran.Dispose();
+                _tran = null;
             }
             _isTransactionPending = false;
         }
@@ -693,10 +706,13 @@ namespace Dorsario.Data.ObjectDb
                         string alterQuery = "ALTER TABLE " + tableName + " ADD COLUMN " + GetFieldDefinition(t, fi.Name);
                         alterQuery += ";";
 
-                        using (var cmd = _connection.CreateCommand())
+                        lock (_connection)
                         {
-                            cmd.CommandText = alterQuery;
-                            cmd.ExecuteNonQuery();
+                            using (var cmd = _connection.CreateCommand())
+                            {
+                                cmd.CommandText = alterQuery;
+                                cmd.ExecuteNonQuery();
+                            }
                         }
                     }
                 }

@@ -1,8 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Text;
 using Dorsario.Data.ObjectDb;
 using MySql.Data.MySqlClient;
 using Xunit;
@@ -15,6 +19,30 @@ namespace Dorsario.Data.ObjectDb.Tests
         [DataField] public int Rank;
         [DataField] public ulong GroupId;
         [DataField] public string Extra;
+        [DataField] public bool Flag;
+        [DataField] public List<Part> Parts;
+    }
+
+    [Serializable]
+    public class Part
+    {
+        public string Label;
+    }
+
+    public class Based : DbObject
+    {
+        [DataField] private string _Secret;
+        public string Secret { get { return _Secret; } set { _Secret = value; } }
+    }
+
+    public class Derived : Based
+    {
+        [DataField] public int N;
+    }
+
+    /// <summary> Only read from a table made by hand, so its fields are first looked up there. </summary>
+    public class Unseen : Based
+    {
     }
 
     public class Group : DbObject
@@ -113,6 +141,7 @@ namespace Dorsario.Data.ObjectDb.Tests
                 Add(db, "w", 2, 0);
 
                 Assert.Equal(4, db.Select<Item>().Count);
+                Assert.ThrowsAny<Exception>(() => db.Select<Item>("NoSuchField = 1"));
                 Assert.Equal(new[] { "x" }, Names(db.Select<Item>(new DbBasicFilter("Rank", 3, ECompareKind.GreaterOrEqual))));
                 var combined = new DbFilterCombination(new DbBasicFilter("Rank", 2),
                     ECombinationKind.And, new DbBasicFilter("GroupId", red.Id));
@@ -181,8 +210,9 @@ namespace Dorsario.Data.ObjectDb.Tests
             using (var db = Open(kind))
             {
                 Add(db, "a", 1);
-                Add(db, "b", 2);
+                db.StoreObject(new Item { Name = "b", Rank = 2, Flag = true });
                 Add(db, "c", 3);
+                Assert.Equal(new[] { "b" }, Names(db.Select<Item>(new DbBasicFilter("Flag", true))));
                 Assert.Equal(new[] { "a", "c" }, Names(db.Select<Item>(new DbBasicFilter("Rank", 2) { Not = true })));
                 var either = new DbFilterCombination(new DbBasicFilter("Rank", 1), ECombinationKind.Or,
                     new DbBasicFilter("Rank", 3)) { Not = true };
@@ -212,6 +242,45 @@ namespace Dorsario.Data.ObjectDb.Tests
                 db.DeleteObject(Add(db, "b", 2));
                 Assert.Single(changed);
                 Assert.Single(deleted);
+            }
+        }
+
+        [Theory, InlineData("SqLite"), InlineData("MySql")]
+        public void SerializedFieldHoldsOnlyItsOwnTypes(string kind)
+        {
+            using (var db = Open(kind))
+            {
+                var item = new Item { Name = "p", Parts = new List<Part> { new Part { Label = "left" } } };
+                db.StoreObject(item);
+                Assert.Equal("left", db.GetObject<Item>(item.Id).Parts[0].Label);
+                var bytes = new MemoryStream();
+                new BinaryFormatter().Serialize(bytes, new StringBuilder("foreign"));
+                Exec(kind, "UPDATE Dorsario_Data_ObjectDb_Tests_Item SET Parts = X'" + BitConverter.ToString(bytes.ToArray()).Replace("-", "") + "';");
+                Assert.Throws<SerializationException>(() => db.GetObject<Item>(item.Id));
+            }
+        }
+
+        [Theory, InlineData("SqLite"), InlineData("MySql")]
+        public void PrivateDataFieldOfBaseClass(string kind)
+        {
+            using (var db = Open(kind))
+            {
+                db.RegisterType<Derived>();
+                var d = new Derived { Secret = "s", N = 1 };
+                db.StoreObject(d);
+                Assert.Equal("s", db.GetObject<Derived>(d.Id).Secret);
+            }
+        }
+
+        [Fact]
+        public void PrivateDataFieldOfBaseClassReadBeforeTheTypeIsKnown()
+        {
+            using (var db = Open("SqLite"))
+            {
+                // The private field comes first, so it is the first field looked up for the type.
+                Exec("SqLite", "CREATE TABLE Dorsario_Data_ObjectDb_Tests_Unseen (_Secret TEXT, _Id INTEGER PRIMARY KEY); " +
+                    "INSERT INTO Dorsario_Data_ObjectDb_Tests_Unseen VALUES ('s', 1);");
+                Assert.Equal("s", db.Select<Unseen>()[0].Secret);
             }
         }
 
