@@ -90,6 +90,25 @@ namespace ModControlNew.Tests
         }
 
         [Fact]
+        public void AContactNumberEmptiedAfterAnErrorIsTransferred()
+        {
+            ControlledMeterGSM meter = new ControlledMeterGSM { Idenfication = "Keller 2", Password = "geheim1", ManipMessage = "Manipulation!", SMSContactNumber = "+49171555" };
+            using (ControlledMeterGSMConfig panel = Panel(meter))
+            {
+                TextBox contact = StandInLink.Find<TextBox>(panel, "tContactNum");
+                contact.Text = "abc";
+                Call(panel, "ControlledMeterGSMConfig_Validating", panel, new System.ComponentModel.CancelEventArgs());
+                panel.TransferSettingsToDevice();
+                Assert.Empty(_Sent);
+                contact.Text = "";
+                Call(panel, "ControlledMeterGSMConfig_Validating", panel, new System.ComponentModel.CancelEventArgs());
+                panel.TransferSettingsToDevice();
+                Assert.NotEmpty(_Sent);
+            }
+            Assert.Equal("", meter.SMSContactNumber);
+        }
+
+        [Fact]
         public void MeterValueIsSetAndReadAndTheClockIsSynchronised()
         {
             using (ControlledMeterGSMConfig panel = Panel(new ControlledMeterGSM()))

@@ -345,13 +345,15 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
 
         private void bSelectUnitCostTempl_Click(object sender, EventArgs e)
         {
-            UnitCostSelector ucSelector = new UnitCostSelector(_device.UnitCostTemplate);
-            ucSelector.ShowDialog();
-            // A cancelled or empty selection keeps the current template. The display is refreshed
-            // either way.
-            if (ucSelector.SelectedUnitCostTemplate != null)
-                _device.UnitCostTemplate = ucSelector.SelectedUnitCostTemplate;
-            this.RefreshUnitCostTemplate(_device.UnitCostTemplate);
+            using (UnitCostSelector ucSelector = new UnitCostSelector(_device.UnitCostTemplate))
+            {
+                ucSelector.ShowDialog();
+                // A cancelled or empty selection keeps the current template. The display is refreshed
+                // either way.
+                if (ucSelector.SelectedUnitCostTemplate != null)
+                    _device.UnitCostTemplate = ucSelector.SelectedUnitCostTemplate;
+                this.RefreshUnitCostTemplate(_device.UnitCostTemplate);
+            }
         }
 
         private void bTimeRefresh_Click(object sender, EventArgs e)
@@ -402,6 +404,8 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                 else
                     epFields.SetError(this.tContactNum, "");
             }
+            else
+                epFields.SetError(this.tContactNum, "");
 
             // The manipulation message must be 1 to 60 characters long.
             if (this.tManipMessage.Text.Length < 1 || this.tManipMessage.Text.Length > 60)
