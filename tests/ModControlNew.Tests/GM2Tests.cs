@@ -193,6 +193,21 @@ namespace ModControlNew.Tests
         }
 
         [Fact]
+        public void AfterSetDeviceThePanelShowsAndEditsTheNewDevicesInput()
+        {
+            GM2 first = new GM2(), second = new GM2();
+            second.GetInput(0).UnitScale = 5;
+            using (GM2Config cfg = new GM2Config(first))
+            {
+                cfg.SetDevice(second);
+                NumericUpDown scale = StandInLink.Find<NumericUpDown>(cfg, "numSendProfileDays");
+                Assert.Equal(5, scale.Value);
+                scale.Value = 9;
+            }
+            Assert.Equal(new[] { 0, 9 }, new[] { first.GetInput(0).UnitScale, second.GetInput(0).UnitScale });
+        }
+
+        [Fact]
         public void RepliesAreDecodedIntoModelAndPanel()
         {
             if (Core.Log == null)

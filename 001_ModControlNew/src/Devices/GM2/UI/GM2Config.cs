@@ -117,9 +117,11 @@ namespace ModControlNew.Devices.GM2.UI
             // local
             _GMx = gm2;
 
-            // use the first input if none is active
-            if (_activeInput == null)
+            // use the first input if none is active, else the input at the same position of this device
+            if (_activeInput == null || _GMx.GetInput(_activeInput.PhysicalPos) == null)
                 _activeInput = _GMx.GetInput(0);
+            else
+                _activeInput = _GMx.GetInput(_activeInput.PhysicalPos);
             
             UpdateInputUI(_activeInput);
 
@@ -1339,13 +1341,13 @@ namespace ModControlNew.Devices.GM2.UI
             // before the model is changed, and the focus moves to the faulty field.
             if (epFields.GetError(tIdentification) != "")
             {
-                tabMisc.BringToFront();
+                tabControl1.SelectedTab = tabMisc;
                 tIdentification.Focus();
                 return false;
             }
             if (epFields.GetError(tMyNumber) != "")
             {
-                tabMisc.BringToFront();
+                tabControl1.SelectedTab = tabMisc;
                 tMyNumber.Focus();
                 return false;
             }
@@ -1418,16 +1420,21 @@ namespace ModControlNew.Devices.GM2.UI
 
             Brush brush = new SolidBrush(Color.Red);
             graph.FillRectangle(brush, (int)0, 0, red, sizey);
+            brush.Dispose();
             brush = new SolidBrush(Color.Orange);
             graph.FillRectangle(brush, red, 0, orange, sizey);
+            brush.Dispose();
             brush = new SolidBrush(Color.Yellow);
             graph.FillRectangle(brush, orange, 0, yellow, sizey);
+            brush.Dispose();
             brush = new SolidBrush(Color.Lime);
             graph.FillRectangle(brush, yellow, 0, sizex, sizey);
+            brush.Dispose();
 
             // draw value indicator
             Pen pen = new Pen(Color.Black, 2.0f);
             graph.DrawLine(pen, xindicator, 0, xindicator, sizey);
+            pen.Dispose();
         }
 
         /// <summary>
@@ -1458,14 +1465,17 @@ namespace ModControlNew.Devices.GM2.UI
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                 new Point(0, 0), new Point(sizex, sizey), Color.Red, Color.Lime);
             graph.FillRectangle(brush, (int)0, 0, (int)sizex, sizey);
+            brush.Dispose();
             
             // draw value indicator
             Pen pen = new Pen(Color.Black, 2.0f);
             graph.DrawLine(pen, (float) xindicator, 0, (float)xindicator, sizey);
+            pen.Dispose();
 
             // and the alarm indicator
             pen = new Pen(Color.Red, 2.0f);
             graph.DrawLine(pen, (float)xalarm, 0, (float)xalarm, sizey);
+            pen.Dispose();
         }
 
         private void bUpdateBatt_Click(object sender, EventArgs e)
