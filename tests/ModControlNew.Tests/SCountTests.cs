@@ -92,9 +92,15 @@ namespace ModControlNew.Tests
             using (SCountStandardConfig config = new SCountStandardConfig(dev))
             {
                 config.Request += (s, t) => sent.AddRange(t);
+                // A new address is sent to the module at the address it answers now; its reply moves the device.
+                StandInLink.Find<TextBox>(config, "tAddress").Text = "7";
                 config.TransferSettingsToDevice();
+                Assert.All(sent.Cast<ModControlTelegram>(), t => Assert.Equal(1, t.Address));
+                config.DataUpdate(new ModControlTelegram(1, EModControlCommand.SetAddr, "7"));
             }
+            Assert.Equal(7, dev.Address);
             List<ModControlTelegram> t8 = sent.Cast<ModControlTelegram>().ToList();
+            Assert.Equal(new[] { "7" }, t8.Single(t => t.Command == EModControlCommand.SetAddr).Data);
 
             string[] outputs = t8.Single(t => t.Command == EModControlCommand.ConfigOutputs).Data;
             Assert.Equal(new[] { "8", "0", "1000", "1", "250", "0", "1000" }, outputs.Take(7));

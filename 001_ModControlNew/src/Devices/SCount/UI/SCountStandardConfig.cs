@@ -347,10 +347,12 @@ namespace ModControlNew.Devices.SCount.UI
         /// </summary>
         public void TransferSettingsToDevice()
         {
-            // Stops before building anything while a first-tab field carries an error. On success
-            // _device.Address already holds the edited address, so every telegram below is built
-            // with it.
+            // Stops before building anything while a first-tab field carries an error. The module
+            // still answers at its present address, so every telegram below is built with it; the
+            // SetAddr reply moves the device to the edited address.
+            int address = _device.Address;
             if (!VerifyAndApplyValues()) return;
+            _device.Address = address;
 
             List<Telegram> telegrams = new List<Telegram>();
 
@@ -769,21 +771,21 @@ namespace ModControlNew.Devices.SCount.UI
             // Convert.ToInt32 below then sees the unchecked address text.
             if (epFields.GetError(tIdentification) != "")
             {
-                tabPage1.BringToFront();
+                tabControl1.SelectedTab = tabPage1;
                 tIdentification.Focus();
                 return false;
             }
 
             if (epFields.GetError(tSMSPsw) != "")
             {
-                tabPage1.BringToFront();
+                tabControl1.SelectedTab = tabPage1;
                 tSMSPsw.Focus();
                 return false;
             }
 
             if (epFields.GetError(tAddress) != "")
             {
-                tabPage1.BringToFront();
+                tabControl1.SelectedTab = tabPage1;
                 tAddress.Focus();
                 return false;
             }
@@ -798,11 +800,13 @@ namespace ModControlNew.Devices.SCount.UI
         private void bSelectUnitCostTempl_Click(object sender, EventArgs e)
         {
             // Assumes an input is selected, since the cast of a null selection gives null here.
-            ModControlNew.UI.UnitCostSelector f = new ModControlNew.UI.UnitCostSelector(((Input)olvInputs.SelectedObject).UnitCostTemplate);
-            f.ShowDialog();
-            if (f.SelectedUnitCostTemplate != null)
+            using (ModControlNew.UI.UnitCostSelector f = new ModControlNew.UI.UnitCostSelector(((Input)olvInputs.SelectedObject).UnitCostTemplate))
             {
-                ((Input)olvInputs.SelectedObject).UnitCostTemplate = f.SelectedUnitCostTemplate;
+                f.ShowDialog();
+                if (f.SelectedUnitCostTemplate != null)
+                {
+                    ((Input)olvInputs.SelectedObject).UnitCostTemplate = f.SelectedUnitCostTemplate;
+                }
             }
             // Re-runs the selection handler so the new template's unit, price and name are shown.
             olvInputs_SelectedIndexChanged(olvInputs, new EventArgs());

@@ -139,13 +139,16 @@ namespace ModControlNew.Devices.SCount.UI
         private void RefreshTree()
         {
             tInputsOutputs.Nodes.Clear();
-            // A new image list is built on every refresh. Index 0 means on, 1 means off and 2
-            // means undefined. Only 0 and 1 are assigned here.
+            // A new image list is built on every refresh and the previous one is disposed. Index 0
+            // means on, 1 means off and 2 means undefined. Only 0 and 1 are assigned here.
             System.Windows.Forms.ImageList list = new System.Windows.Forms.ImageList();
             list.Images.Add(System.Drawing.SystemIcons.Warning);  // ON
             list.Images.Add(System.Drawing.SystemIcons.Hand);     // OFF
             list.Images.Add(System.Drawing.SystemIcons.Exclamation);  // Undefined
+            System.Windows.Forms.ImageList previous = tInputsOutputs.StateImageList;
             tInputsOutputs.StateImageList = list;
+            if (previous != null)
+                previous.Dispose();
 
             Input input;
 
