@@ -1,11 +1,14 @@
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using BrightIdeasSoftware;
 using ModControlNew.Comm;
 using ModControlNew.Comm.Devices;
 using ModControlNew.Comm.Interfaces;
 using ModControlNew.Comm.Protocols;
 using ModControlNew.Comm.Wrappers;
+using ModControlNew.UI;
 using Xunit;
 
 namespace ModControlNew.Tests
@@ -76,6 +79,22 @@ namespace ModControlNew.Tests
                 WaitFor(ECommEvent.Disconnect);
                 Assert.Equal(new[] { "+++", "ATH\r" }, _Line.Sent.Skip(4));
             }
+        }
+
+        [Fact]
+        public void ResponsesLeftShownWithoutASelectedCommandAreNotRemoved()
+        {
+            ATCommand at = Command("ATZ", true);
+            using (ATCommandManager manager = new ATCommandManager(new List<ATCommand> { at }))
+            {
+                manager.Show();
+                StandInLink.Find<ListView>(manager, "olvCommands").SelectedItems.Clear();
+                StandInLink.Find<ObjectListView>(manager, "olvOKResponses").SelectObject(at.OKResponses[0]);
+                StandInLink.Find<ObjectListView>(manager, "olvErrorResponses").SelectObject(at.ErrorResponses[0]);
+                StandInLink.Click(manager, "bRemoveOK");
+                StandInLink.Click(manager, "bRemoveError");
+            }
+            Assert.Equal(new[] { 1, 1 }, new[] { at.OKResponses.Count, at.ErrorResponses.Count });
         }
 
         [Fact]

@@ -200,7 +200,7 @@ namespace ModControlNew.UI
         /// </summary>
         private void bRemoveOK_Click(object sender, EventArgs e)
         {
-            if (olvOKResponses.SelectedObject != null)
+            if (olvOKResponses.SelectedObject != null && olvCommands.SelectedObject is ATCommand)
             {
                 // The response is removed from whichever command is currently selected in the
                 // command list.
@@ -216,7 +216,7 @@ namespace ModControlNew.UI
         /// </summary>
         private void bRemoveError_Click(object sender, EventArgs e)
         {
-            if (olvErrorResponses.SelectedObject != null)
+            if (olvErrorResponses.SelectedObject != null && olvCommands.SelectedObject is ATCommand)
             {
                 ATCommand command = olvCommands.SelectedObject as ATCommand;
                 ATCommandResponse response = olvErrorResponses.SelectedObject as ATCommandResponse;
