@@ -103,6 +103,8 @@ namespace ModControlNew.Tests
             using (NewEditDevice dlg = new NewEditDevice(saved))
             {
                 dlg.Show();
+                // The edited device keeps its type: choosing another class would put a new device in its place.
+                Assert.False(Find<ComboBox>(dlg, "cClass").Enabled);
                 Find<TabControl>(dlg, "tabControl1").SelectedTab = Find<TabPage>(dlg, "tabPage1");
                 ComboBox commDevices = Find<ComboBox>(dlg, "cCommDevices");
                 commDevices.SelectedItem = commDevices.Items.OfType<DefaultModem>().Single();

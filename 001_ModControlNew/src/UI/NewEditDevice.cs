@@ -259,7 +259,7 @@ namespace ModControlNew.UI
       this.cDevices.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
       this.cDevices.FormattingEnabled = true;
       this.cDevices.Name = "cDevices";
-      this.cDevices.Sorted = true;
+      this.cDevices.Sorted = false;
       this.cDevices.SelectedIndexChanged += new System.EventHandler(this.cDevices_SelectedIndexChanged);
       // 
       // tabPage1
@@ -578,6 +578,7 @@ namespace ModControlNew.UI
         if (!_devClasses.Contains(tempDevice.Class))
           _devClasses.Add(tempDevice.Class);
       }
+      _filteredDevices.Sort((a, b) => string.Compare(a.Name, b.Name));
       cClass.DataSource = _devClasses;
       cClass.SelectedIndex = 0;
 
@@ -594,6 +595,7 @@ namespace ModControlNew.UI
         _selCommProt = Core.Db.GetObject(_selDevice.CProtocol.Type, _selDevice.CProtocol.Id) as CommProtocol;
         _selCommWrapper = Core.Db.GetObject(_selDevice.CWrapper.Type, _selDevice.CWrapper.Id) as CommWrapper;
         cShowAll.Enabled = false;
+        cClass.Enabled = false;
         cDevices.Enabled = false;
       }
       else
@@ -750,7 +752,8 @@ namespace ModControlNew.UI
       }
 
       // The same list object is reassigned. Clearing DataSource first forces the combo box to
-      // rebind and show the new contents.
+      // rebind and show the new contents. A bound combo box cannot sort, so the list is sorted.
+      _filteredDevices.Sort((a, b) => string.Compare(a.Name, b.Name));
       cDevices.DataSource = null;
       cDevices.DataSource = _filteredDevices;
       cDevices.DisplayMember = "Name";
@@ -768,12 +771,14 @@ namespace ModControlNew.UI
         return;
       }
 
-      ConfigDeviceDialog configDevice = new ConfigDeviceDialog(_selDevice, _selCommDevice, _selCommInterf, _selCommWrapper, _selCommProt);
-      _selDevice = configDevice.Dev;
-      DialogResult dlgResult = configDevice.ShowDialog();
+      using (ConfigDeviceDialog configDevice = new ConfigDeviceDialog(_selDevice, _selCommDevice, _selCommInterf, _selCommWrapper, _selCommProt))
+      {
+        _selDevice = configDevice.Dev;
+        DialogResult dlgResult = configDevice.ShowDialog();
 
-      if (dlgResult == DialogResult.OK && _isNewDevice)
-        Core.Db.DeleteObject(_selDevice);
+        if (dlgResult == DialogResult.OK && _isNewDevice)
+          Core.Db.DeleteObject(_selDevice);
+      }
     }
 
     #endregion
