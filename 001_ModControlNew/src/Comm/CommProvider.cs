@@ -263,11 +263,16 @@ namespace ModControlNew.Comm
             {
                 _sendQueue.Enqueue(telegram);
             }
-            // Pumps the Windows message loop until some report has been stored. The result is the
-            // reply telegram only when that report is DataReceived; any other report gives null.
-            while (_LastReportEventArgs == null)
+            // Pumps the Windows message loop until the worker has sent this telegram and taken it
+            // from the queue, and then, like the worker's own wait, until a report other than
+            // Status has been stored for it. The result is the reply telegram only when that
+            // report is DataReceived; any other report gives null.
+            bool queued = true;
+            while (queued || (_LastReportEventArgs == null) || (_LastReportEventArgs.CommEvent == ECommEvent.Status))
             {
                 Application.DoEvents();
+                lock (_sendQueue.SyncRoot)
+                    queued = _sendQueue.Contains(telegram);
             }
             if (_LastReportEventArgs.CommEvent == ECommEvent.DataReceived)
                 return _LastReportEventArgs.Telegram;
@@ -304,6 +309,7 @@ namespace ModControlNew.Comm
                     // Queued telegrams wait here until the connection comes back.
                     while ((_sendQueue.Count < 1) || (!_IsConnected))
                     {
+                        if (_disposed) return;
                         Thread.Sleep(100);
                     }
                     Telegram t;
@@ -328,12 +334,14 @@ namespace ModControlNew.Comm
                         Core.Log.Write(TraceLevel.Warning, "SendThread() " + e.Message);
                     }
                     // Dequeued even when the send threw, so a failing telegram is dropped instead
-                    // of retried forever.
-                    _sendQueue.Dequeue();
+                    // of retried forever; a queue cleared during the send no longer holds it.
+                    lock (_sendQueue.SyncRoot)
+                        if ((_sendQueue.Count > 0) && (_sendQueue.Peek() == t))
+                            _sendQueue.Dequeue();
                     // Status reports do not end the wait; the worker polls every 10 ms until
                     // another kind of report arrives. So one telegram is in flight at a time, and
                     // its reply or error report comes before the next send.
-                    while ((_LastReportEventArgs == null) || (_LastReportEventArgs.CommEvent == ECommEvent.Status))
+                    while (((_LastReportEventArgs == null) || (_LastReportEventArgs.CommEvent == ECommEvent.Status)) && !_disposed)
                     {
                         Thread.Sleep(10);
                     }
@@ -342,9 +350,9 @@ namespace ModControlNew.Comm
                 {
 
                 }
-                catch(Exception)
+                catch(Exception e)
                 {
-
+                    Core.Log.Write(TraceLevel.Warning, "SendThread() " + e.Message);
                 }
             }
         }

@@ -23,7 +23,7 @@ namespace ModControlNew.Interfaces
 
         public Telegram()
         {
-            _Identifier = new Guid();
+            _Identifier = Guid.NewGuid();
         }
 
         #endregion

@@ -46,12 +46,12 @@ namespace ModControlNew.Comm.Interfaces
         }
         protected void OnCommReport(CommReportEventArgs e)
         {
-            // Copies the delegate before the null test, but the call below reads the field again,
-            // so a handler removed in between can still throw.
+            // Copies the delegate before the null test and calls the copy, so a handler removed
+            // in between on another thread cannot cause a null call.
             CommReportHandler handler = _CommReport;
             if (handler != null)
             {
-                _CommReport(this, e);
+                handler(this, e);
             }
         }
         public virtual bool IsOpen()

@@ -7,7 +7,7 @@ namespace ModControlNew.Comm.Protocols
 {
     /// <summary>
     /// Not persisted wrapper reference; it is set only by SubscribeToCommProtWrapper, so after
-    /// loading from the database Connect and Disconnect only report NotImplemented until then.
+    /// loading from the database Connect, Disconnect and Abort only report NotImplemented until then.
     /// </summary>
     abstract class CommProtocol : DbObject, IDisposable
     {
@@ -126,10 +126,15 @@ namespace ModControlNew.Comm.Protocols
         }
 
         /// <summary>
-        /// Unlike Connect, Abort does not check for a missing wrapper.
+        /// Like Connect, without a wrapper Abort reports NotImplemented as an event rather than throwing.
         /// </summary>
         public virtual void Abort()
         {
+            if (_CommWrapper == null)
+            {
+                OnCommReport(new CommReportEventArgs(this, ECommEvent.NotImplemented, "", null, null));
+                return;
+            }
             _CommWrapper.Abort();
         }
 
