@@ -193,18 +193,20 @@ namespace ModControlNew.Comm.Devices
 
         public override DialogResult Configure()
         {
-            DefaultModemConfig config = new DefaultModemConfig(this);
-            config.ShowDialog();
-
-            // Settings are taken only on OK; DialTimeout goes through the property, so the dialog
-            // value is clamped too.
-            if (config.DialogResult == DialogResult.OK)
+            using (DefaultModemConfig config = new DefaultModemConfig(this))
             {
-                Number = config.Number;
-                ToneDial = config.ToneDial;
-                DialTimeout = config.TimeOut;
+                config.ShowDialog();
+
+                // Settings are taken only on OK; DialTimeout goes through the property, so the dialog
+                // value is clamped too.
+                if (config.DialogResult == DialogResult.OK)
+                {
+                    Number = config.Number;
+                    ToneDial = config.ToneDial;
+                    DialTimeout = config.TimeOut;
+                }
+                return config.DialogResult;
             }
-            return config.DialogResult;
         }
 
         /// <summary>
@@ -223,9 +225,12 @@ namespace ModControlNew.Comm.Devices
         /// from the gateway and resolve all the AT-comands needed to reach state Disconnected.
         /// While in the state Disconnected nothing expected to happen. But if a long time passes, a
         /// timeout event will be fired.
+        /// It runs synchronized with the timer event, so the buffer, the command queue and the
+        /// state are never changed from both threads at once.
         /// </summary>
         /// <param name="sender">sender of the event</param>
         /// <param name="e">information on what happened</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         protected override void interf_CommEvent(object sender, CommReportEventArgs e)
         {
             switch (e.CommEvent)
@@ -392,8 +397,12 @@ namespace ModControlNew.Comm.Devices
         /// </summary>
         /// <param name="sender">Object that initiated the event</param>
         /// <param name="e">Parameters</param>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         void _rcvTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            // A timeout that waited here while a reply was handled and the timer was started again
+            // for the next command belongs to the command already answered.
+            if (_rcvTimer.Enabled) return;
             // Each timeout throws away what was only partly received for the active command.
             _dataStream = "";
             if (_deviceState == EDeviceState.Connecting)

@@ -193,21 +193,23 @@ namespace ModControlNew.Comm.Interfaces
 
     public override DialogResult Configure()
     {
-      RS232Config dlg = new RS232Config(this);
-      dlg.ShowDialog();       
-
-      // Values are stored only on OK. Cancel leaves every setting unchanged.
-      if (dlg.DialogResult == DialogResult.OK)
+      using (RS232Config dlg = new RS232Config(this))
       {
-        Baud = dlg.BaudRate;
-        Parity = dlg.Parity;
-        Handshake = dlg.Handshake;
-        StopBits = dlg.StopBits;
-        DataBits = dlg.DataBits;
-        PortName = dlg.PortName;
-      }      
+        dlg.ShowDialog();       
 
-      return dlg.DialogResult;
+        // Values are stored only on OK. Cancel leaves every setting unchanged.
+        if (dlg.DialogResult == DialogResult.OK)
+        {
+          Baud = dlg.BaudRate;
+          Parity = dlg.Parity;
+          Handshake = dlg.Handshake;
+          StopBits = dlg.StopBits;
+          DataBits = dlg.DataBits;
+          PortName = dlg.PortName;
+        }      
+
+        return dlg.DialogResult;
+      }
     }
 
     /// <summary>
