@@ -181,7 +181,13 @@ namespace ModControlNew {
             this.MaximumSize = new System.Drawing.Size(0, 0);
 
             gCurrentDevice.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            // The replaced controls are disposed once they are out of the panel.
+            Control[] removed = new Control[gCurrentDevice.Controls.Count];
+            gCurrentDevice.Controls.CopyTo(removed, 0);
             gCurrentDevice.Controls.Clear();
+            foreach (Control old in removed) {
+                old.Dispose();
+            }
             _ActiveUC.Dock = DockStyle.None;
             // The top offset of 16 must stay in step with the 16 added to the height in
             // _optimalSize.
@@ -277,11 +283,12 @@ namespace ModControlNew {
         }
 
         private void ConfigDevice(Device dev) {
-            ConfigDeviceDialog dlg = new ConfigDeviceDialog(dev);
-            dlg.ShowDialog();
+            using (ConfigDeviceDialog dlg = new ConfigDeviceDialog(dev)) {
+                dlg.ShowDialog();
 
-            // The dialog's Dev replaces the passed device and is reloaded into the panel.
-            dev = dlg.Dev;
+                // The dialog's Dev replaces the passed device and is reloaded into the panel.
+                dev = dlg.Dev;
+            }
             if (tvDevices.SelectedNode != null && tvDevices.SelectedNode.Text != dev.Designation) {
                 tvDevices.SelectedNode.Text = dev.Designation;
             }
@@ -342,9 +349,10 @@ namespace ModControlNew {
         }
 
         private void EditDeviceSettings(Device dev) {
-            NewEditDevice dlg = new NewEditDevice(dev);
-            dlg.ShowDialog();
-            dev = dlg.Dev;
+            using (NewEditDevice dlg = new NewEditDevice(dev)) {
+                dlg.ShowDialog();
+                dev = dlg.Dev;
+            }
             SetActiveDevice(dev);
             if (tvDevices.SelectedNode != null) {
                 tvDevices.SelectedNode.Text = dev.Designation;
@@ -357,20 +365,22 @@ namespace ModControlNew {
             }
             ToolStripItem item = sender as ToolStripItem;
             if (item == tmiInfoAbout) {
-                About dlg = new About();
-                dlg.ShowDialog();
+                using (About dlg = new About()) {
+                    dlg.ShowDialog();
+                }
                 return;
             }
 
             if (item == tmiMainDevNew) {
                 CloseAndSaveActiveDevice(true);
-                NewEditDevice dlg = new NewEditDevice();
-                dlg.ShowDialog();
-                if (dlg.DialogResult == System.Windows.Forms.DialogResult.OK) {
-                    RedrawDeviceList(new DbObjectLocation(dlg.Dev.GetType(), dlg.Dev.Id));
-                }
-                else {
-                    RedrawDeviceList(null);
+                using (NewEditDevice dlg = new NewEditDevice()) {
+                    dlg.ShowDialog();
+                    if (dlg.DialogResult == System.Windows.Forms.DialogResult.OK) {
+                        RedrawDeviceList(new DbObjectLocation(dlg.Dev.GetType(), dlg.Dev.Id));
+                    }
+                    else {
+                        RedrawDeviceList(null);
+                    }
                 }
                 return;
             }
@@ -401,14 +411,19 @@ namespace ModControlNew {
             }
 
             if (item == tmiMainFileDbSetup || item == tmiMainFileDbOpen) {
-                // The database is closed before the dialog so its settings can point to another
-                // file.
+                // The active device is stored into the database it came from, and the database is
+                // closed before the dialog so its settings can point to another file.
+                if (!CloseAndSaveActiveDevice(true)) {
+                    return;
+                }
                 Core.Db.Close();
-                DbSettings dbSettings = new DbSettings();
-                dbSettings.ShowDialog();
+                using (DbSettings dbSettings = new DbSettings()) {
+                    dbSettings.ShowDialog();
+                }
                 if (!Core.InitDatabase()) {
                     MessageBox.Show(Properties.Resources.Str_Fehler_beim_öffnen_der_SQLite_Datenbank, Properties.Resources.Str_Warnung, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
+                    return;
                 }
                 Core.Db.OpenOrCreate();
 
@@ -425,14 +440,16 @@ namespace ModControlNew {
             }
 
             if (item == tmiMainOtherCost) {
-                UnitCostSelector dlg = new UnitCostSelector();
-                dlg.ShowDialog();
+                using (UnitCostSelector dlg = new UnitCostSelector()) {
+                    dlg.ShowDialog();
+                }
                 return;
             }
 
             if (item == tmiMainOptionsSettings) {
-                AppSettings dlg = new AppSettings();
-                dlg.ShowDialog();
+                using (AppSettings dlg = new AppSettings()) {
+                    dlg.ShowDialog();
+                }
             }
         }
 
@@ -480,10 +497,14 @@ namespace ModControlNew {
         }
 
         /// <summary>
-        /// Store the active device, then save settings, then close the database.
+        /// Store the active device, then save settings, then close the database. While the
+        /// overview is connected the window stays open.
         /// </summary>
         private void Main_FormClosing(object sender, FormClosingEventArgs e) {
-            this.CloseAndSaveActiveDevice(true);
+            if (!this.CloseAndSaveActiveDevice(true)) {
+                e.Cancel = true;
+                return;
+            }
             Properties.Settings.Default.Save();
             Core.Db.Close();
         }

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -139,6 +140,73 @@ namespace ModControlNew.Tests
             Assert.All(Parts(copy).Zip(Parts(source), (c, s) => c.Id != s.Id && Core.Db.GetObject(c.Type, c.Id) != null), Assert.True);
             Assert.Equal("0301234", Core.Db.GetObject<DefaultModem>(copy.CDevice.Id).Number);
             Assert.Equal(19200, Core.Db.GetObject<RS232>(copy.CInterface.Id).Baud);
+
+            // A device whose parts were never set is cloned without parts.
+            Core.Db.StoreObject(new GM2 { Designation = "Ohne" });
+            DeviceMenu("Ohne", "tmiDevClone");
+            Assert.Equal(0UL, Core.Db.Select<GM2>().Single(d => d.Designation.StartsWith("Ohne ")).CProtocol.Id);
+        }
+
+        [Fact]
+        public void SavedWindowSizeOptionsComeBack()
+        {
+            SoltaRo.Properties.Settings.Default.ViewAutoShrink = false;
+            SoltaRo.Properties.Settings.Default.ViewAutoGrow = false;
+            using (Main main = new Main())
+            {
+                Assert.False(Field<ToolStripMenuItem>(main, "tmiMainViewAutosizeShrink").Checked);
+                Assert.False(Field<ToolStripMenuItem>(main, "tmiMainViewAutosizeGrow").Checked);
+            }
+            SoltaRo.Properties.Settings.Default.Reload();
+        }
+
+        [Fact]
+        public void OpeningAnotherDatabaseLeavesTheActiveDeviceInItsOwn()
+        {
+            OpenDatabase();
+            Core.Db.StoreObject(new GM2 { Designation = "Fremd" });
+            Core.Db.Close();
+            string other = SoltaRo.Properties.Settings.Default.SQLiteFile;
+            OpenDatabase();
+            StoreDevice(new GM2 { Designation = "Alt" });
+            using (Main main = new Main())
+            {
+                main.Show();
+                TreeView tree = Field<TreeView>(main, "tvDevices");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                Answer(() => Field<ToolStripMenuItem>(main, "tmiMainFileDbOpen").PerformClick(),
+                    d => { SoltaRo.Properties.Settings.Default.SQLiteFile = other; Click(d, "bOK"); });
+                Assert.Equal("Fremd", Assert.Single(Core.Db.Select<GM2>()).Designation);
+            }
+        }
+
+        [Fact]
+        public void WhileConnectedTheDeviceStaysSelectedAndTheWindowOpen()
+        {
+            OpenDatabase();
+            StoreDevice(new GM2 { Designation = "Eins" });
+            StoreDevice(new GM2 { Designation = "Zwei" });
+            using (Main main = new Main())
+            {
+                main.Show();
+                TreeView tree = Field<TreeView>(main, "tvDevices");
+                TreeNode first = tree.Nodes[0].Nodes[0];
+                tree.SelectedNode = first;
+                OverviewUC overview = Field<OverviewUC>(main, "_ActiveUC");
+                Click(overview, "bConnect");
+                Until(() => overview.IsConnected);
+
+                Answer(() => tree.SelectedNode = tree.Nodes[0].Nodes[1], box => box.Close());
+                Assert.Same(first, tree.SelectedNode);
+                Assert.Same(overview, Field<OverviewUC>(main, "_ActiveUC"));
+                Answer(() => main.Close(), box => box.Close());
+                Assert.True(main.Visible);
+
+                Click(overview, "bConnect");
+                Until(() => !overview.IsConnected);
+                main.Close();
+                Assert.True(overview.IsDisposed);
+            }
         }
 
         [Fact]

@@ -106,24 +106,28 @@ namespace ModControlNew.Devices
         /// </summary>
         public Device Duplicate()
         {
-            // If a location is still the placeholder or the object is missing, the cast yields
-            // null and the following StoreAsNewObject or proto.Id runs on null.
-            CommProtocol proto = Core.Db.GetObject(CProtocol.Type, CProtocol.Id) as CommProtocol;
-            Core.Db.StoreAsNewObject(proto);
-            CommWrapper cwrapper = Core.Db.GetObject(CWrapper.Type, CWrapper.Id) as CommWrapper;
-            Core.Db.StoreAsNewObject(cwrapper);
-            CommDevice cdevice = Core.Db.GetObject(CDevice.Type, CDevice.Id) as CommDevice;
-            Core.Db.StoreAsNewObject(cdevice);
-            CommInterface cinterface = Core.Db.GetObject(CInterface.Type, CInterface.Id) as CommInterface;
-            Core.Db.StoreAsNewObject(cinterface);
+            // A location that is still the placeholder is not looked up, and a missing object yields
+            // null; nothing is stored for either and the clone gets the placeholder there.
+            CommProtocol proto = CProtocol.Type.IsSubclassOf(typeof(DbObject)) ? Core.Db.GetObject(CProtocol.Type, CProtocol.Id) as CommProtocol : null;
+            if (proto != null)
+                Core.Db.StoreAsNewObject(proto);
+            CommWrapper cwrapper = CWrapper.Type.IsSubclassOf(typeof(DbObject)) ? Core.Db.GetObject(CWrapper.Type, CWrapper.Id) as CommWrapper : null;
+            if (cwrapper != null)
+                Core.Db.StoreAsNewObject(cwrapper);
+            CommDevice cdevice = CDevice.Type.IsSubclassOf(typeof(DbObject)) ? Core.Db.GetObject(CDevice.Type, CDevice.Id) as CommDevice : null;
+            if (cdevice != null)
+                Core.Db.StoreAsNewObject(cdevice);
+            CommInterface cinterface = CInterface.Type.IsSubclassOf(typeof(DbObject)) ? Core.Db.GetObject(CInterface.Type, CInterface.Id) as CommInterface : null;
+            if (cinterface != null)
+                Core.Db.StoreAsNewObject(cinterface);
 
             // The clone is taken after storing the copies, but its locations still point at the
             // originals until they are reassigned below.
             Device instance = DeepCopy();
-            instance.CProtocol = new DbObjectLocation(proto.GetType(), proto.Id);
-            instance.CWrapper = new DbObjectLocation(cwrapper.GetType(), cwrapper.Id);
-            instance.CDevice = new DbObjectLocation(cdevice.GetType(), cdevice.Id);
-            instance.CInterface = new DbObjectLocation(cinterface.GetType(), cinterface.Id);
+            instance.CProtocol = proto == null ? null : new DbObjectLocation(proto.GetType(), proto.Id);
+            instance.CWrapper = cwrapper == null ? null : new DbObjectLocation(cwrapper.GetType(), cwrapper.Id);
+            instance.CDevice = cdevice == null ? null : new DbObjectLocation(cdevice.GetType(), cdevice.Id);
+            instance.CInterface = cinterface == null ? null : new DbObjectLocation(cinterface.GetType(), cinterface.Id);
 
             return instance;
         }
