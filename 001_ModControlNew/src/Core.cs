@@ -49,9 +49,9 @@ namespace ModControlNew
             bool BStart = true;
 
             // The logger must be created first because InitDatabase and both branches below write
-            // to Log.
+            // to Log, so InitDatabase runs only once the logger is there.
             BStart &= InitLogger();
-            BStart &= InitDatabase();
+            BStart = BStart && InitDatabase();
 
             if (BStart)
             {
@@ -75,8 +75,11 @@ namespace ModControlNew
             }
             else
             {
-                // If InitLogger failed, Log is null here and this call throws.
-                Log.Write(TraceLevel.Warning, "Application start failed.");
+                // If InitLogger failed, Log is null here and nothing is logged.
+                if (Log != null)
+                {
+                    Log.Write(TraceLevel.Warning, "Application start failed.");
+                }
                 MessageBox.Show(Resources.Str_Anwendung_konnte_nicht_gestartet_werden_, Resources.Str_Hinweis, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
@@ -156,11 +159,13 @@ namespace ModControlNew
                     if (res != DialogResult.OK)
                     {
                         Log.Write(TraceLevel.Info, "User abort.");
+                        frm.Dispose();
                         return false;
                     }
                 }
             }
 
+            frm.Dispose();
             // Registration needs Db set, which the loop above guarantees once it exits.
             DeviceTypes = GetSubTypes(typeof(Device));
             CommDeviceTypes = GetSubTypes(typeof(CommDevice));

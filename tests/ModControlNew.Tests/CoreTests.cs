@@ -43,6 +43,25 @@ namespace ModControlNew.Tests
         }
 
         [Fact]
+        public void StartWithoutLogStoreShowsTheFailureNotice()
+        {
+            string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            // A file as the data folder, so the log store can't be made under it.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", TempFile());
+            Core.Log = null;
+            try
+            {
+                string notice = null;
+                StandInLink.Answer(Core.Start, box => { notice = box.Text; box.Close(); });
+                Assert.Equal(SoltaRo.Properties.Resources.Str_Hinweis, notice);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            }
+        }
+
+        [Fact]
         public void InitDatabaseOpensTheSQLiteFileOfTheSettingsAndRegistersTheTypes()
         {
             Core.Log = new Logging(new SqLiteDb(TempFile(), false));
