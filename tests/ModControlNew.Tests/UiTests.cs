@@ -1,7 +1,11 @@
+using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ModControlNew.DbData;
+using ModControlNew.Tools;
 using ModControlNew.UI;
 using SoltaRo.Properties;
 using Xunit;
@@ -62,6 +66,26 @@ namespace ModControlNew.Tests
                 Settings.Default.LanguageCode = before;
                 Settings.Default.Save();
             }
+        }
+
+        [Fact]
+        public void PhoneNumberIsTheWholeText()
+        {
+            Assert.True(Common.IsValidTelNum("+49171555", 1));
+            Assert.False(Common.IsValidTelNum("Tel. 0301234", 1));
+            Assert.False(Common.IsValidTelNum("0301234 oder 0302", 1));
+        }
+
+        [Fact]
+        public void WaitCountdownEndsWithTheDialog()
+        {
+            Wait delayed = new Wait();
+            delayed.Show();
+            delayed.CloseThreadSafe(Wait.ECloseMode.Delayed, null);
+            for (Stopwatch watch = Stopwatch.StartNew(); !delayed.IsDisposed && watch.ElapsedMilliseconds < 10000; Thread.Sleep(10))
+                Application.DoEvents();
+            Assert.True(delayed.IsDisposed);
+            Assert.False(((System.Timers.Timer)typeof(Wait).GetField("_closeTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(delayed)).Enabled);
         }
 
         [Fact]

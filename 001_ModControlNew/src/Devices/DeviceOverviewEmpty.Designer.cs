@@ -45,6 +45,7 @@ namespace ModControlNew.Devices
       // 
       // DeviceOverviewEmpty
       // 
+      this.Controls.Add(this.label1);
       this.Controls.Add(this.label2);
       this.Name = "DeviceOverviewEmpty";
       resources.ApplyResources(this, "$this");

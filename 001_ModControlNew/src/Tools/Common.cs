@@ -48,7 +48,7 @@ namespace ModControlNew.Tools
         public static bool IsValidTelNum(string text, int minLen)
         {
             // A null text throws from Regex.IsMatch.
-            return Regex.IsMatch(text,@"(\+?)([0-9]{"+ minLen + @",})");
+            return Regex.IsMatch(text,@"^(\+?)([0-9]{"+ minLen + @",})$");
         }
     }
 }

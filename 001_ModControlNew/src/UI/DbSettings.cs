@@ -21,10 +21,11 @@ namespace ModControlNew.UI
             Properties.Settings.Default.Save();
 
             // The designer starts with rSQLite checked, so CheckedChanged, which sets the group
-            // boxes' Enabled state, fires only when this line changes it.
+            // boxes' Enabled state, fires only when this line changes it. Checking rMySQL unchecks
+            // rSQLite; unchecking rSQLite alone would leave both unchecked.
             if (Properties.Settings.Default.MySQLDbActive)
             {
-                rSQLite.Checked = false;
+                rMySQL.Checked = true;
             }
         }
 
@@ -104,11 +105,12 @@ namespace ModControlNew.UI
             try
             {
 
-                Core.Db = new Dorsario.Data.ObjectDb.SqLiteDb(neueDatei, true);
-                Core.Db.OpenOrCreate();
-                Core.Db.Close();
-                // The path is stored only after the file opened and closed without error, so a
-                // failed attempt leaves the previous file selected.
+                Dorsario.Data.ObjectDb.SqLiteDb db = new Dorsario.Data.ObjectDb.SqLiteDb(neueDatei, true);
+                db.OpenOrCreate();
+                db.Close();
+                // The database and the path are taken only after the file opened and closed without
+                // error, so a failed attempt leaves the previous file selected.
+                Core.Db = db;
                 Properties.Settings.Default.SQLiteFile = neueDatei;
                 // Mono's binding misses the settings' change notice, so the file box is refreshed here.
                 textBox1.DataBindings["Text"].ReadValue();
@@ -138,9 +140,10 @@ namespace ModControlNew.UI
             {
                
 
-                Core.Db = new Dorsario.Data.ObjectDb.SqLiteDb(neueDatei, false);
-                Core.Db.OpenOrCreate();
-                Core.Db.Close();
+                Dorsario.Data.ObjectDb.SqLiteDb db = new Dorsario.Data.ObjectDb.SqLiteDb(neueDatei, false);
+                db.OpenOrCreate();
+                db.Close();
+                Core.Db = db;
                 Properties.Settings.Default.SQLiteFile = neueDatei;
                 textBox1.DataBindings["Text"].ReadValue();
             }

@@ -157,6 +157,8 @@ namespace ModControlNew.UI
             }
             else
             {
+                // The count is over, so the timer stops before the close.
+                _closeTimer.Stop();
                 InvokeClose();
             }
         }
@@ -548,7 +550,7 @@ namespace ModControlNew.UI
                     else
                     {
                         SetStatusMessage(SoltaRo.Properties.Resources.Str_Abbruch___);
-                        Close();
+                        InvokeClose();
                     }
                     break;
                 case ECloseMode.Delayed:
