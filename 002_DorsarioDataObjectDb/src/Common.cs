@@ -45,34 +45,32 @@ namespace Dorsario.Data.ObjectDb
 		/// <returns>A list of fields to serialize</returns>
 		internal static List<FieldInfo> GetDataFields(Type t)
 		{
-			List<FieldInfo> fs = new List<FieldInfo>();
+			List<FieldInfo> dataFields = new List<FieldInfo>();
 			Type baseType = t.BaseType;
 			if (baseType != null && baseType != typeof(object))
 			{
-				fs.AddRange(GetDataFields(baseType));
+				dataFields.AddRange(GetDataFields(baseType));
 			}
 
 			string tableName = GetTableName(t);
 			if (!_DbObjectDataFieldInfoCache.ContainsKey(tableName))
 			{
-				FieldInfo[] fss = t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-				List<FieldInfo> fs2 = new List<FieldInfo>(fs);
+				FieldInfo[] declaredFields = t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
 				int i = 0;
-				foreach(FieldInfo fa in fs)
+				foreach(FieldInfo baseField in dataFields)
 				{
-					_DbObjectDataFieldIndices.Add(tableName + fa.Name, i++);
+					_DbObjectDataFieldIndices.Add(tableName + baseField.Name, i++);
 				}
 
-				foreach(FieldInfo fsss in fss)
+				foreach(FieldInfo field in declaredFields)
 				{
-					if (fsss.GetCustomAttributes(typeof(DataFieldAttribute),true).Length > 0 )
+					if (field.GetCustomAttributes(typeof(DataFieldAttribute),true).Length > 0 )
 					{
-						fs.Add(fsss);
-						fs2.Add(fsss);
-						_DbObjectDataFieldIndices.Add(tableName + fsss.Name, i++);
+						dataFields.Add(field);
+						_DbObjectDataFieldIndices.Add(tableName + field.Name, i++);
 					}
 				}
-				_DbObjectDataFieldInfoCache.Add(tableName, fs2);
+				_DbObjectDataFieldInfoCache.Add(tableName, dataFields);
 			}
 
 			return _DbObjectDataFieldInfoCache[tableName];
