@@ -112,12 +112,12 @@ namespace Dorsario.Data.ObjectDb
 		internal static object GetDataFieldValue(object o, string fieldName)
 		{
 			FieldInfo dataFieldInfo = null;
-			string tableNameCache = GetTableName(o.GetType());
+			string tableName = GetTableName(o.GetType());
 
 			List<FieldInfo> fi;
 			try
 			{
-				fi = _DbObjectDataFieldInfoCache[tableNameCache];
+				fi = _DbObjectDataFieldInfoCache[tableName];
 			}
 			catch (KeyNotFoundException)
 			{
@@ -127,7 +127,7 @@ namespace Dorsario.Data.ObjectDb
 			{
 				try
 				{
-					dataFieldInfo = fi[(int)(_DbObjectDataFieldIndices[tableNameCache + fieldName])];
+					dataFieldInfo = fi[(int)(_DbObjectDataFieldIndices[tableName + fieldName])];
 				}
 				catch (KeyNotFoundException)
 				{
@@ -186,8 +186,8 @@ namespace Dorsario.Data.ObjectDb
 				return false;
 			}
 
-			bool isDecimalType = fieldType.IsValueType && !fieldType.IsPrimitive && fieldType != typeof(decimal);
-			return !fieldType.IsValueType && fieldType != typeof(string) || (isDecimalType && fieldType != typeof(DateTime));
+			bool isStructType = fieldType.IsValueType && !fieldType.IsPrimitive && fieldType != typeof(decimal);
+			return !fieldType.IsValueType && fieldType != typeof(string) || (isStructType && fieldType != typeof(DateTime));
 		}
 
 		/// <summary>
@@ -199,12 +199,12 @@ namespace Dorsario.Data.ObjectDb
 		internal static void SetDataFieldValue(object o, String fieldName, object value)
 		{
 			FieldInfo dataFieldInfo = null;
-			string tableNameCache = GetTableName(o.GetType());
+			string tableName = GetTableName(o.GetType());
 
 			List<FieldInfo> fi;
 			try
 			{
-				fi = _DbObjectDataFieldInfoCache[tableNameCache];
+				fi = _DbObjectDataFieldInfoCache[tableName];
 			}
 			catch (KeyNotFoundException)
 			{
@@ -214,7 +214,7 @@ namespace Dorsario.Data.ObjectDb
 			{
 				try
 				{
-					dataFieldInfo = fi[(int)(_DbObjectDataFieldIndices[tableNameCache + fieldName])];
+					dataFieldInfo = fi[(int)(_DbObjectDataFieldIndices[tableName + fieldName])];
 				}
 				catch (NullReferenceException)
 				{
