@@ -1145,10 +1145,10 @@ namespace Dorsario.Data.ObjectDb
                                 {
                                     value = value.ToString().Replace(",", ".");
                                 }
-                                 ((SQLiteParameter) cmd.Parameters["@" + dfield.Name]).Value = value;
+                                 cmd.Parameters["@" + dfield.Name].Value = value;
                             }
                         }
-                        ((SQLiteParameter)cmd.Parameters["@" + idField]).Value = id;
+                        cmd.Parameters["@" + idField].Value = id;
                     }
 
                     cmd.ExecuteNonQuery();
@@ -1218,7 +1218,7 @@ namespace Dorsario.Data.ObjectDb
                                 {
                                     value = value.ToString().Replace(",", ".");
                                 }
-                                ((SQLiteParameter) cmd.Parameters["@" + dfield.Name]).Value = value;
+                                cmd.Parameters["@" + dfield.Name].Value = value;
                             }
                         }
                     }
