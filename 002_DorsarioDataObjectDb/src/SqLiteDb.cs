@@ -1060,8 +1060,8 @@ namespace Dorsario.Data.ObjectDb
                 throw new ArgumentException("Object can not be NULL.");
             }
 
-            var field = new StringBuilder();
-            var field2 = new StringBuilder();
+            var query = new StringBuilder();
+            var fieldList = new StringBuilder();
             var values = new StringBuilder();
 
             var tableName = Common.GetTableName(obj.GetType());
@@ -1100,12 +1100,12 @@ namespace Dorsario.Data.ObjectDb
                     if (cmd == null)
                     {
                         cmd = _connection.CreateCommand();
-                        field.Append("UPDATE ").Append(tableName).Append(" SET ");
+                        query.Append("UPDATE ").Append(tableName).Append(" SET ");
                         foreach (var dfield in dataFields)
                         {
                             if (dfield.Name != idField)
                             {
-                                field2.Append(dfield.Name).Append("=@").Append(dfield.Name).Append(",");
+                                fieldList.Append(dfield.Name).Append("=@").Append(dfield.Name).Append(",");
                                 object value = Common.GetDataFieldValue(obj, dfield.Name);
                                 if (value is float || value is double)
                                 {
@@ -1121,12 +1121,12 @@ namespace Dorsario.Data.ObjectDb
                                 cmd.Parameters.Add(param);
                             }
                         }
-                        field2.Length -= 1;
-                        field.Append(field2).Append(" WHERE ").Append(idField).Append("=@")
+                        fieldList.Length -= 1;
+                        query.Append(fieldList).Append(" WHERE ").Append(idField).Append("=@")
                             .Append(idField)
                             .Append(";");
                         cmd.Parameters.Add(new SQLiteParameter("@" + idField, id));
-                        cmd.CommandText = field.ToString();
+                        cmd.CommandText = query.ToString();
                         cmd.Prepare();
 
                         _cachedUpdateCommands.Add(objType, cmd);
@@ -1168,12 +1168,12 @@ namespace Dorsario.Data.ObjectDb
                     if (cmd == null)
                     {
                         cmd = _connection.CreateCommand();
-                        field.Append("INSERT INTO ").Append(tableName);
+                        query.Append("INSERT INTO ").Append(tableName);
                         foreach (var dfield in dataFields)
                         {
                             if (dfield.Name != idField)
                             {
-                                field2.Append(dfield.Name).Append(",");
+                                fieldList.Append(dfield.Name).Append(",");
                                 values.Append("@").Append(dfield.Name).Append(",");
                                 object value = Common.GetDataFieldValue(obj, dfield.Name);
                                 if (value is float || value is double)
@@ -1190,14 +1190,14 @@ namespace Dorsario.Data.ObjectDb
                                 cmd.Parameters.Add(param);
                             }
                         }
-                        if (field2.Length > 0 && values.Length > 0)
+                        if (fieldList.Length > 0 && values.Length > 0)
                         {
-                            field2.Length -= 1;
+                            fieldList.Length -= 1;
                             values.Length -= 1;
-                            field.Append("(").Append(field2).Append(")").Append(" VALUES(").Append(values).Append(");");
-                            field.Append("SELECT last_insert_rowid();");
+                            query.Append("(").Append(fieldList).Append(")").Append(" VALUES(").Append(values).Append(");");
+                            query.Append("SELECT last_insert_rowid();");
                         }
-                        cmd.CommandText = field.ToString();
+                        cmd.CommandText = query.ToString();
                         cmd.Prepare();
 
                         _cachedInsertCommands.Add(objType, cmd);
