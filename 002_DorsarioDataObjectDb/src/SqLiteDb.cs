@@ -284,7 +284,7 @@ namespace Dorsario.Data.ObjectDb
             }
             if (filter is DbNestedQueryFilter)
             {
-                return DbSpecialFilterToSQL(filter as DbNestedQueryFilter);
+                return DbNestedQueryFilterToSql(filter as DbNestedQueryFilter);
             }
             if (filter is DbFilterCombination)
             {
@@ -294,11 +294,11 @@ namespace Dorsario.Data.ObjectDb
         }
         
         /// <summary>
-        /// Converts a DbSpecialFilter into a SQL-query
+        /// Converts a DbNestedQueryFilter into a SQL-query
         /// </summary>
         /// <param name="filter"></param>
         /// <returns></returns>
-        private string DbSpecialFilterToSQL(DbNestedQueryFilter filter)
+        private string DbNestedQueryFilterToSql(DbNestedQueryFilter filter)
         {
             if (filter == null)
             {
