@@ -339,12 +339,12 @@ namespace Dorsario.Data.ObjectDb
 				return "";
 			}
 
-			DbOrderRule rule2;
+			DbOrderRule curRule;
 			string str = "";
-			for (rule2 = rule; rule2 != null; rule2 = rule2.SubOrderRule)
+			for (curRule = rule; curRule != null; curRule = curRule.SubOrderRule)
 			{
-				str += rule2.FieldName;
-				if (rule2.Direction == ESortDirection.Descending)
+				str += curRule.FieldName;
+				if (curRule.Direction == ESortDirection.Descending)
 				{
 					str += " DESC, ";
 				}
