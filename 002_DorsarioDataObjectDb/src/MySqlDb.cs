@@ -457,26 +457,26 @@ namespace Dorsario.Data.ObjectDb
 		private string DbFilterCombinationToSql(DbFilterCombination combination, List<MySqlParameter> parameters)
 		{
 			// Left is rendered before Right, so parameter numbering follows left-to-right order.
-			string str = DbFilterBaseToSql(combination.Left, parameters);
-			string str2 = DbFilterBaseToSql(combination.Right, parameters);
+			string left = DbFilterBaseToSql(combination.Left, parameters);
+			string right = DbFilterBaseToSql(combination.Right, parameters);
 
-			if (string.IsNullOrEmpty(str) && string.IsNullOrEmpty(str2))
+			if (string.IsNullOrEmpty(left) && string.IsNullOrEmpty(right))
 				return "";
 
 			string res;
 			// When one side is empty, the other side is used alone without a combining operator.
 			// Not is still applied below.
-			if (string.IsNullOrEmpty(str))
+			if (string.IsNullOrEmpty(left))
 			{
-				res = str2;
+				res = right;
 			}
-			else if (string.IsNullOrEmpty(str2))
+			else if (string.IsNullOrEmpty(right))
 			{
-				res = str;
+				res = left;
 			}
 			else
 			{
-				res = "(" + str;
+				res = "(" + left;
 				switch (combination.Operator)
 				{
 					case ECombinationKind.And:
@@ -486,7 +486,7 @@ namespace Dorsario.Data.ObjectDb
 						res += " OR ";
 						break;
 				}
-				res += str2 + ")";
+				res += right + ")";
 			}
 
 			if (combination.Not)
