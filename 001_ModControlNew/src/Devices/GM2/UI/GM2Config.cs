@@ -996,10 +996,10 @@ namespace ModControlNew.Devices.GM2.UI
 
 
             // gm2 dialup combination
-            string gfgb = (cEMailSMS.Checked ? "1" : "0") + 
+            string flags = (cEMailSMS.Checked ? "1" : "0") + 
                 (cTimeSync.Checked ? "1" : "0") + 
                 (cAlternateText.Checked ? "1" : "0") + "\\0";
-            transTele.Add(new ModControlTelegram(1, EModControlCommand.SetPsw, new string[] { gfgb }));
+            transTele.Add(new ModControlTelegram(1, EModControlCommand.SetPsw, new string[] { flags }));
 
             // outputs
             string[] outparams = new string[17];
