@@ -965,12 +965,12 @@ namespace ModControlNew.Devices.GM2.UI
             string names = "";
             for (int i = 0; i < _GMx.Numbers.Count; i++)
             {
-                KeyValPair<string, string> ann = _GMx.Numbers[i];
+                KeyValPair<string, string> contact = _GMx.Numbers[i];
 
-                transTele.Add(new ModControlTelegram(1, EModControlCommand.SetContact, i.ToString(), ann.Value));
+                transTele.Add(new ModControlTelegram(1, EModControlCommand.SetContact, i.ToString(), contact.Value));
 
                 // finally append name for the grand setmsg 2 command
-                names += ann.Key.PadRight(25, '\0');
+                names += contact.Key.PadRight(25, '\0');
             } // end foreach
 
             // my telenumber
