@@ -199,7 +199,7 @@ namespace ModControlNew.Devices.GM2.UI
                     // The reply to GetSerial fills the revision field. The serial number arrives
                     // as message 5.
                     case EModControlCommand.GetSerial:
-                        string rev = (string)recvTele.Data[0];
+                        string rev = recvTele.Data[0];
 
                         tRevision.Text = rev;
                         break;
@@ -1419,7 +1419,7 @@ namespace ModControlNew.Devices.GM2.UI
             float xindicator = (value / 31) * sizex;
 
             Brush brush = new SolidBrush(Color.Red);
-            graph.FillRectangle(brush, (int)0, 0, red, sizey);
+            graph.FillRectangle(brush, 0, 0, red, sizey);
             brush.Dispose();
             brush = new SolidBrush(Color.Orange);
             graph.FillRectangle(brush, red, 0, orange, sizey);
@@ -1464,7 +1464,7 @@ namespace ModControlNew.Devices.GM2.UI
             // draw colorful backgrounc
             Brush brush = new System.Drawing.Drawing2D.LinearGradientBrush(
                 new Point(0, 0), new Point(sizex, sizey), Color.Red, Color.Lime);
-            graph.FillRectangle(brush, (int)0, 0, (int)sizex, sizey);
+            graph.FillRectangle(brush, 0, 0, sizex, sizey);
             brush.Dispose();
             
             // draw value indicator
