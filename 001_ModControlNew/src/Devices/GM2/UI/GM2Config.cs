@@ -1396,15 +1396,13 @@ namespace ModControlNew.Devices.GM2.UI
             DrawSignalQualityLabelGraph((Label)sender, e.Graphics, _NetQuality);
         }
 
-        private void DrawSignalQualityLabelGraph(Label lab, Graphics g, float value)
+        private void DrawSignalQualityLabelGraph(Label lab, Graphics graph, float value)
         {
             // Values outside 0 to 31 are drawn at 0.
             if (value < 0 || value > 31)
             {
                 value = 0;
             }
-
-            Graphics graph = g;
 
             int sizex = lab.Width;
             int sizey = lab.Height;
@@ -1441,14 +1439,13 @@ namespace ModControlNew.Devices.GM2.UI
         /// This draws a gradient bar with a black marker at the value and a red marker at the alarm
         /// level. Both are placed linearly between min and max.
         /// </summary>
-        private void DrawBatteryLabelGraph(Label lab, Graphics g, double min, double max, double alarm, double value)
+        private void DrawBatteryLabelGraph(Label lab, Graphics graph, double min, double max, double alarm, double value)
         {
             // A negative value draws nothing, not even the background.
             if (value < 0)
             {
                 return;
             }
-            Graphics graph = g;
 
             int sizex = lab.Width;
             int sizey = lab.Height;
