@@ -1533,11 +1533,11 @@ namespace ModControlNew.Devices.GM2.UI
         private void GM2Config_Validating(object sender, CancelEventArgs e)
         {
             // verify fields
-            if (tIdentification.Text.Length <= 0 || tIdentification.Text.Length > 30)
+            if (tIdentification.Text.Length <= 0 || tIdentification.Text.Length > MAX_IDENT)
             {
                 epFields.SetError(tIdentification, string.Format(
                     Properties.Resources.Str_Eingabe_mit__0___1__Zeichen_Länge_erforderlich_,
-                    1, 30));
+                    1, MAX_IDENT));
                 tabControl1.SelectedTab = tabMisc;
                 tIdentification.Focus();
                 e.Cancel = true;
