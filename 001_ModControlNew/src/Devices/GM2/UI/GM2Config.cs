@@ -1304,7 +1304,7 @@ namespace ModControlNew.Devices.GM2.UI
             }
 
             // prevent uncheck manually (must deceid, not update)
-            if(e.CurrentValue == CheckState.Checked && (int)e.NewValue == 0)
+            if(e.CurrentValue == CheckState.Checked && e.NewValue == CheckState.Unchecked)
             {
                 e.NewValue = CheckState.Checked;
                 return;
