@@ -548,8 +548,8 @@ namespace ModControlNew.Devices.SCount.UI
                 return;
             }
 
-            Output inp = (Output)sel;
-            ModControlTelegram t = new ModControlTelegram(_device.Address, EModControlCommand.SetOutState, new string[] { inp.PhysicalPos.ToString(), "1" });
+            Output outp = (Output)sel;
+            ModControlTelegram t = new ModControlTelegram(_device.Address, EModControlCommand.SetOutState, new string[] { outp.PhysicalPos.ToString(), "1" });
             OnDataRequest(t);
         }
 
@@ -563,8 +563,8 @@ namespace ModControlNew.Devices.SCount.UI
                 return;
             }
 
-            Output inp = (Output)sel;
-            ModControlTelegram t = new ModControlTelegram(_device.Address, EModControlCommand.SetOutState, new string[] { inp.PhysicalPos.ToString(), "0" });
+            Output outp = (Output)sel;
+            ModControlTelegram t = new ModControlTelegram(_device.Address, EModControlCommand.SetOutState, new string[] { outp.PhysicalPos.ToString(), "0" });
             OnDataRequest(t);
         }
 
