@@ -165,7 +165,7 @@ namespace ModControlNew.Devices.SCount.UI
                             // Bit n of Data[0] is the state of the nth output. For example, 0x05
                             // switches the first and third outputs on and the rest off.
                             BitVector32 o = new BitVector32(Convert.ToInt32(t.Data[0]));
-                            int bitShift = 1;
+                            int bitMask = 1;
 
                             // Always eight positions, whatever the device's output count.
                             for (UInt32 i = 0; i < 8; i++)
@@ -173,14 +173,14 @@ namespace ModControlNew.Devices.SCount.UI
                                 Output outp = _device.GetOutput(i);
                                 if (outp != null)
                                 {
-                                    if (o[bitShift] == false)
+                                    if (o[bitMask] == false)
                                         outp.IsSwitchedOn = false;
                                     else
                                         outp.IsSwitchedOn = true;
 
                                     // The mask only doubles when GetOutput returns an output, so
                                     // the bits are consumed in order by the outputs that exist.
-                                    bitShift = bitShift * 2;
+                                    bitMask = bitMask * 2;
                                 }
                             }
 
@@ -231,10 +231,10 @@ namespace ModControlNew.Devices.SCount.UI
                             // 18 (0x12) selects contacts 1 and 4. A cleared bit removes the
                             // contact and a set bit adds it once, so Contacts holds no duplicates.
                             BitVector32 a = new BitVector32(Convert.ToInt32(t.Data[3]));
-                            int bitShift = 1;
+                            int bitMask = 1;
                             for (UInt32 i = 0; i < 5; i++)
                             {
-                                if (a[bitShift] == false)
+                                if (a[bitMask] == false)
                                 {
                                     inp.Contacts.Remove(i);
                                 }
@@ -245,7 +245,7 @@ namespace ModControlNew.Devices.SCount.UI
                                         inp.Contacts.Add(i);
                                     }
                                 }
-                                bitShift *= 2;
+                                bitMask *= 2;
                             }
 
                             inp.MsgNum = Convert.ToInt32(t.Data[4]);
