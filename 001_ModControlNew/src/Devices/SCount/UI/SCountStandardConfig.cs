@@ -326,8 +326,8 @@ namespace ModControlNew.Devices.SCount.UI
             // messages and contacts: every slot that TransferSettingsToDevice writes
             for (int i = 0; i < _device.Messages.Count; i++)
             {
-                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetContact, new string[] { (i).ToString() }));
-                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetMsg, new string[] { (i).ToString() }));
+                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetContact, new string[] { i.ToString() }));
+                telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.GetMsg, new string[] { i.ToString() }));
             }
 
             //inputs
