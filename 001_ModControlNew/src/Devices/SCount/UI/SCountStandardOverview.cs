@@ -379,11 +379,11 @@ namespace ModControlNew.Devices.SCount.UI
                 Output selected = tInputsOutputs.SelectedNode.Tag as Output;
                 if (item == tmiOutSwitchOff)
                 {
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.SetOutState, new string[] { selected.PhysicalPos.ToString(), "0" }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.SetOutState, new string[] { selected.PhysicalPos.ToString(), "0" }));
                 }
                 else if (item == tmiOutSwitchOn)
                 {
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.SetOutState, new string[] { selected.PhysicalPos.ToString(), "1" }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.SetOutState, new string[] { selected.PhysicalPos.ToString(), "1" }));
 
                 }
             }
@@ -415,7 +415,7 @@ namespace ModControlNew.Devices.SCount.UI
                 Input selected = tInputsOutputs.SelectedNode.Tag as Input;
                 if (item == tmiInReadout)
                 {
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.GetCounterValue, new string[] { selected.PhysicalPos.ToString() }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.GetCounterValue, new string[] { selected.PhysicalPos.ToString() }));
                 }
             }
 
@@ -448,16 +448,16 @@ namespace ModControlNew.Devices.SCount.UI
                 {
                     // The switch-off telegram is placed ahead of the readout in the same request
                     // list.
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.SetOutState, new string[] { selected.Output.PhysicalPos.ToString(), "0" }));
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.GetCounterValue, new string[] { selected.Input.PhysicalPos.ToString() }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.SetOutState, new string[] { selected.Output.PhysicalPos.ToString(), "0" }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.GetCounterValue, new string[] { selected.Input.PhysicalPos.ToString() }));
                 }
                 else if (item == tmiIOSwitchOn)
                 {
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.SetOutState, new string[] { selected.Output.PhysicalPos.ToString(), "1" }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.SetOutState, new string[] { selected.Output.PhysicalPos.ToString(), "1" }));
                 }
                 else if (item == tmiIOSwitchOff)
                 {
-                    tList.Add(new ModControlTelegram(_Device.Address, (byte)EModControlCommand.SetOutState, new string[] { selected.Output.PhysicalPos.ToString(), "0" }));
+                    tList.Add(new ModControlTelegram(_Device.Address, EModControlCommand.SetOutState, new string[] { selected.Output.PhysicalPos.ToString(), "0" }));
                 }
             }
 
