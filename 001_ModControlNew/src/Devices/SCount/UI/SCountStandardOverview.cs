@@ -112,7 +112,7 @@ namespace ModControlNew.Devices.SCount.UI
                             double dPrev = ((double)prev.Count) / ((double)input.UnitScale);
                             double dDelta = dVal - dPrev;
 
-                            double price = dDelta * ((double)input.UnitCostTemplate.UnitCost);
+                            double price = dDelta * input.UnitCostTemplate.UnitCost;
                             price = Math.Round(price, 2);
                             return price.ToString();
                         }
