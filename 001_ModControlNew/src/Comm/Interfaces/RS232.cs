@@ -112,9 +112,9 @@ namespace ModControlNew.Comm.Interfaces
       _port.Read(buffer, 0, length);
 
       // This is the same Encoding.Default that Open assigns to the port.
-      string identification = Encoding.Default.GetString(buffer);
+      string dataStream = Encoding.Default.GetString(buffer);
 
-      OnCommReport(new CommReportEventArgs(this, ECommEvent.DataReceived, "", null, identification));
+      OnCommReport(new CommReportEventArgs(this, ECommEvent.DataReceived, "", null, dataStream));
     }
 
     #region Methods
