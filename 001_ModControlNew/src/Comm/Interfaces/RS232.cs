@@ -281,7 +281,7 @@ namespace ModControlNew.Comm.Interfaces
       get { return _DataBits; }
       set { _DataBits = value; }
     }
-    public SerialPort portTemp
+    public SerialPort Port
     {
       get { return _port; }
     }
