@@ -39,8 +39,8 @@ namespace ModControlNew.Comm.Devices
 
 		}
 
-		public ATCommand(string commandDescr, [Localizable(false)] string command, ATCommandResponse okResponse, uint _timeout)
-			: this(commandDescr, command, okResponse, _timeout, false)
+		public ATCommand(string commandDescr, [Localizable(false)] string command, ATCommandResponse okResponse, uint timeout)
+			: this(commandDescr, command, okResponse, timeout, false)
 		{
 
 		}
