@@ -123,8 +123,7 @@ namespace ModControlNew.UI
         LogInfo log = rowObject as LogInfo;
         // The time is cut to midnight so all entries of one date share a key; for example, 08:01
         // and 14:32 on the same day fall into one group.
-        System.DateTime date = new System.DateTime(log.TimeStamp.Year, log.TimeStamp.Month, log.TimeStamp.Day, 0,0,0);
-        return date;
+        return new System.DateTime(log.TimeStamp.Year, log.TimeStamp.Month, log.TimeStamp.Day, 0,0,0);
       }
 
       return null;
