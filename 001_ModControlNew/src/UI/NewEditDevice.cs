@@ -571,9 +571,9 @@ namespace ModControlNew.UI
       Device tempDevice;
       // Each registered device type is instantiated once to read its Class. The class list keeps
       // first-seen order and holds each class only once.
-      foreach (Type device2 in Core.DeviceTypes)
+      foreach (Type devType in Core.DeviceTypes)
       {
-        tempDevice = Activator.CreateInstance(device2) as Device;
+        tempDevice = Activator.CreateInstance(devType) as Device;
         _filteredDevices.Add(tempDevice);
         if (!_devClasses.Contains(tempDevice.Class))
           _devClasses.Add(tempDevice.Class);
