@@ -114,8 +114,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                         // A new NumberFormatInfo parses culture-independently, matching the format
                         // used in TransferSettingsToDevice. A value outside the control's 0.5 to
                         // 22 range makes the assignment throw, which the catch below logs.
-                        decimal a = Convert.ToDecimal(com.Data[0], new System.Globalization.NumberFormatInfo());
-                        numLoadLimit.Value = a;
+                        numLoadLimit.Value = Convert.ToDecimal(com.Data[0], new System.Globalization.NumberFormatInfo());
                         break;
 
                     case EModControlCommand.SetModID:
@@ -143,7 +142,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                         break;
 
                     case EModControlCommand.GetUTC:
-                        long PCUTC = Convert.ToInt64(((ModControlTelegram)telegram).Data[0]);
+                        long PCUTC = Convert.ToInt64(com.Data[0]);
                         // A value outside Int32 range makes Convert.ToInt32 throw; the catch below
                         // logs it.
                         DateTime PCDate = UTC.GetDateTime(Convert.ToInt32(PCUTC));
