@@ -142,21 +142,21 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                         break;
 
                     case EModControlCommand.GetUTC:
-                        long PCUTC = Convert.ToInt64(com.Data[0]);
+                        long deviceUTC = Convert.ToInt64(com.Data[0]);
                         // A value outside Int32 range makes Convert.ToInt32 throw; the catch below
                         // logs it.
-                        DateTime PCDate = UTC.GetDateTime(Convert.ToInt32(PCUTC));
-                        TimeSpan ts = UTC.GetTimeOffsetFromNow(PCDate);
+                        DateTime deviceTime = UTC.GetDateTime(Convert.ToInt32(deviceUTC));
+                        TimeSpan ts = UTC.GetTimeOffsetFromNow(deviceTime);
                         // A device time at or before the epoch is shown as needing an update
                         // instead of as a date.
-                        if (PCDate.Ticks <= UTC.UTCEpoch.Ticks)
+                        if (deviceTime.Ticks <= UTC.UTCEpoch.Ticks)
                         {
                             tTimeMod.Text = SoltaRo.Properties.Resources.Str_Aktualisierung_erforderlich;
                             tTimeDelta.Text = SoltaRo.Properties.Resources.Str_Aktualisierung_erforderlich;
                         }
                         else
                         {
-                            tTimeMod.Text = PCDate.ToShortDateString() + " - " + PCDate.ToLongTimeString();
+                            tTimeMod.Text = deviceTime.ToShortDateString() + " - " + deviceTime.ToLongTimeString();
                             tTimeDelta.Text = "";
                             // A negative offset is shown with a leading "- " and its absolute
                             // value. For example, -90 s reads "- 0d 0h 1m 30s".
