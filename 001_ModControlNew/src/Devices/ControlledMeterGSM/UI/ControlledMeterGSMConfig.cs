@@ -464,28 +464,28 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                     //Split up the data as only a certain number of bytes can be transfered with one telegram
                     //as only a byte can be used to represent the length of the data within the telegram.
                     Int32 index = 0;
-                    List<List<byte>> _data = new List<List<byte>>();
+                    List<List<byte>> chunks = new List<List<byte>>();
                     // Firmware bytes go out in chunks of at most 200 bytes. For example, 450 bytes
                     // become chunks of 200, 200 and 50. Exactly 400 bytes give two chunks and no
                     // empty trailing one. An empty file gives no FirmwareData telegrams at all,
                     // but RunFirmwareUpdate is still queued.
                     while (data.Count >= 200)
                     {
-                        _data.Add(new List<byte>(data.GetRange(0, 200)));
+                        chunks.Add(new List<byte>(data.GetRange(0, 200)));
                         data.RemoveRange(0, 200);
                     }
                     if (data.Count > 0)
-                        _data.Add(new List<byte>(data));
+                        chunks.Add(new List<byte>(data));
 
-                    foreach (List<byte> _tdata in _data)
+                    foreach (List<byte> chunk in chunks)
                     {
                         // Each FirmwareData telegram carries the zero-based chunk index, then the
                         // total chunk count, then each byte as a decimal string. For 450 bytes the
                         // second chunk starts "1", "3".
                         List<string> t = new List<string>();
                         t.Add((index++).ToString());
-                        t.Add(_data.Count.ToString());
-                        foreach (byte b in _tdata)
+                        t.Add(chunks.Count.ToString());
+                        foreach (byte b in chunk)
                             t.Add(b.ToString());
                         telegrams.Add(new ModControlTelegram(_device.Address, EModControlCommand.FirmwareData, t.ToArray()));
                     }
