@@ -471,7 +471,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                     // but RunFirmwareUpdate is still queued.
                     while (data.Count >= 200)
                     {
-                        chunks.Add(new List<byte>(data.GetRange(0, 200)));
+                        chunks.Add(data.GetRange(0, 200));
                         data.RemoveRange(0, 200);
                     }
                     if (data.Count > 0)
