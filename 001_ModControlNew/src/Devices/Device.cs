@@ -96,8 +96,7 @@ namespace ModControlNew.Devices
             memoryStream.Position = 0;
             object obj = formatter.Deserialize(memoryStream);
             memoryStream.Close();
-            Device device = obj as Device;
-            return device;
+            return obj as Device;
         }
 
         /// <summary>
