@@ -15,13 +15,12 @@ namespace ModControlNew.Tools
         //Convert Utc Long to Date
         static public DateTime GetDateTime(long utc)
         {
-            dtNow = new DateTime(DateTime.Now.Ticks);
             DateTime oUtcDateTime = new DateTime(Convert.ToInt64(utc) * 10000000 + dtEpo.Ticks);
             return oUtcDateTime;
         }
         static public TimeSpan GetTimeOffsetFromNow(DateTime dt)
         {
-            dtNow = new DateTime(DateTime.Now.Ticks);
+            DateTime dtNow = new DateTime(DateTime.Now.Ticks);
             // Negative once dt has passed.
             TimeSpan ts= dt - dtNow;
             return ts;
@@ -40,7 +39,5 @@ namespace ModControlNew.Tools
         /// Unspecified kind; subtraction ignores zones.
         /// </summary>
         static DateTime dtEpo = new DateTime(1970,1,1,00,00,00);
-
-        private static DateTime dtNow;
     }
 }
