@@ -15,15 +15,13 @@ namespace ModControlNew.Tools
         //Convert Utc Long to Date
         static public DateTime GetDateTime(long utc)
         {
-            DateTime oUtcDateTime = new DateTime(Convert.ToInt64(utc) * 10000000 + dtEpo.Ticks);
-            return oUtcDateTime;
+            return new DateTime(utc * 10000000 + dtEpo.Ticks);
         }
         static public TimeSpan GetTimeOffsetFromNow(DateTime dt)
         {
             DateTime dtNow = new DateTime(DateTime.Now.Ticks);
             // Negative once dt has passed.
-            TimeSpan ts= dt - dtNow;
-            return ts;
+            return dt - dtNow;
         }
         static public DateTime UTCEpoch
         {
