@@ -10,12 +10,12 @@ namespace ModControlNew.Tools
             TimeSpan oTS = dt - dtEpo;
             // Ten million ticks per second; integer division drops the fraction, so 1.9 s gives 1,
             // and pre-1970 times round toward zero.
-            return oTS.Ticks / 10000000;
+            return oTS.Ticks / TimeSpan.TicksPerSecond;
         }
         //Convert Utc Long to Date
         static public DateTime GetDateTime(long utc)
         {
-            return new DateTime(utc * 10000000 + dtEpo.Ticks);
+            return new DateTime(utc * TimeSpan.TicksPerSecond + dtEpo.Ticks);
         }
         static public TimeSpan GetTimeOffsetFromNow(DateTime dt)
         {
