@@ -7,15 +7,15 @@ namespace ModControlNew.Tools
         //Convert DateTime to Utc Long
         static public long GetUTC(DateTime dt)
         {
-            TimeSpan oTS = dt - dtEpo;
+            TimeSpan sinceEpoch = dt - dtEpoch;
             // Ten million ticks per second; integer division drops the fraction, so 1.9 s gives 1,
             // and pre-1970 times round toward zero.
-            return oTS.Ticks / TimeSpan.TicksPerSecond;
+            return sinceEpoch.Ticks / TimeSpan.TicksPerSecond;
         }
         //Convert Utc Long to Date
         static public DateTime GetDateTime(long utc)
         {
-            return new DateTime(utc * TimeSpan.TicksPerSecond + dtEpo.Ticks);
+            return new DateTime(utc * TimeSpan.TicksPerSecond + dtEpoch.Ticks);
         }
         static public TimeSpan GetTimeOffsetFromNow(DateTime dt)
         {
@@ -25,7 +25,7 @@ namespace ModControlNew.Tools
         }
         static public DateTime UTCEpoch
         {
-            get { return dtEpo; }
+            get { return dtEpoch; }
         }
 
         static public DateTime Now
@@ -36,6 +36,6 @@ namespace ModControlNew.Tools
         /// <summary>
         /// Unspecified kind; subtraction ignores zones.
         /// </summary>
-        static DateTime dtEpo = new DateTime(1970,1,1,00,00,00);
+        static DateTime dtEpoch = new DateTime(1970,1,1,00,00,00);
     }
 }
