@@ -23,8 +23,8 @@ namespace ModControlNew {
         private bool _overWidth;
         private bool _overHeight;
 
-        private int height;
-        private int width;
+        private int _marginHeight;
+        private int _marginWidth;
 
         public Main() {
             InitializeComponent();
@@ -36,8 +36,8 @@ namespace ModControlNew {
 
             // Window chrome around the device panel, taken from the designer layout before any
             // control is placed. Later target sizes add to it.
-            this.height = this.Size.Height - gCurrentDevice.Height;
-            this.width = this.Size.Width - gCurrentDevice.Width;
+            this._marginHeight = this.Size.Height - gCurrentDevice.Height;
+            this._marginWidth = this.Size.Width - gCurrentDevice.Width;
 
             this.Text = Application.ProductName;
             this.button1.Visible = false;
@@ -207,10 +207,10 @@ namespace ModControlNew {
             // runs for resizes that come from elsewhere.
             this.Resize -= new System.EventHandler(this.Main_Resize);
             // Target window size is the fixed margins plus the control plus the group box padding
-            // and the same 16 used as the top offset. For example, with width=300, height=200, a
+            // and the same 16 used as the top offset. For example, with _marginWidth=300, _marginHeight=200, a
             // 400x300 control and padding 3 on each side: (300+400+3+3, 200+300+3+16) = (706,
             // 522).
-            _optimalSize = new Size(width + _ActiveUC.Width + gCurrentDevice.Padding.Left + gCurrentDevice.Padding.Right, height + _ActiveUC.Height + gCurrentDevice.Padding.Bottom + 16);
+            _optimalSize = new Size(_marginWidth + _ActiveUC.Width + gCurrentDevice.Padding.Left + gCurrentDevice.Padding.Right, _marginHeight + _ActiveUC.Height + gCurrentDevice.Padding.Bottom + 16);
             // The empty placeholder always fits, whatever the settings. If either dimension is too
             // large, the whole optimal size is applied, so the other dimension may grow as well.
             if (Properties.Settings.Default.ViewAutoShrink || isEmpty)
