@@ -468,7 +468,7 @@ namespace ModControlNew {
             else {
                 // The other views are unchecked with their handlers detached, so only one redraw
                 // runs. Every sibling must be a ToolStripMenuItem.
-                foreach (ToolStripMenuItem item in ((sender as ToolStripMenuItem).OwnerItem as ToolStripDropDownItem).DropDownItems) {
+                foreach (ToolStripMenuItem item in (self.OwnerItem as ToolStripDropDownItem).DropDownItems) {
                     if (item != sender) {
                         item.CheckedChanged -= new EventHandler(tmiViewDevices_CheckedChanged);
                         item.Checked = false;
