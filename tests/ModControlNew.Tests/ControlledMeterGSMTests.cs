@@ -67,7 +67,7 @@ namespace ModControlNew.Tests
         {
             ControlledMeterGSM written = new ControlledMeterGSM
             {
-                Idenfication = "Keller 2", Password = "geheim1", ManipMessage = "Manipulation!", VccMessage = "Netz weg",
+                Identification = "Keller 2", Password = "geheim1", ManipMessage = "Manipulation!", VccMessage = "Netz weg",
                 SMSContactNumber = "+49171555", LoadLimit = 12.5f, LoadLimitActive = true, ManipActive = true, ConfirmActive = true
             };
             ControlledMeterGSM read = new ControlledMeterGSM();
@@ -80,7 +80,7 @@ namespace ModControlNew.Tests
                 Exchange(reader);
                 Assert.True(reader.VerifyAndApply());
             }
-            Assert.Equal("Keller 2", read.Idenfication);
+            Assert.Equal("Keller 2", read.Identification);
             Assert.Equal("geheim1", read.Password);
             Assert.Equal("Manipulation!", read.ManipMessage);
             Assert.Equal("Netz weg", read.VccMessage);
@@ -92,7 +92,7 @@ namespace ModControlNew.Tests
         [Fact]
         public void AContactNumberEmptiedAfterAnErrorIsTransferred()
         {
-            ControlledMeterGSM meter = new ControlledMeterGSM { Idenfication = "Keller 2", Password = "geheim1", ManipMessage = "Manipulation!", SMSContactNumber = "+49171555" };
+            ControlledMeterGSM meter = new ControlledMeterGSM { Identification = "Keller 2", Password = "geheim1", ManipMessage = "Manipulation!", SMSContactNumber = "+49171555" };
             using (ControlledMeterGSMConfig panel = Panel(meter))
             {
                 TextBox contact = StandInLink.Find<TextBox>(panel, "tContactNum");

@@ -98,7 +98,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM
             set { _Serial = value; }
         }
 
-        public string Idenfication
+        public string Identification
         {
             get { return _Idenfication; }
             set { _Idenfication = value; }

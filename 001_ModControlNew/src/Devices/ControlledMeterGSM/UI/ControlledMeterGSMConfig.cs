@@ -42,7 +42,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
         {
             tSMSPsw.Text = meter.Password;
             tSerial.Text = meter.Serial;
-            tIdentification.Text = meter.Idenfication;
+            tIdentification.Text = meter.Identification;
             tManipMessage.Text = meter.ManipMessage;
             tVccMessage.Text = meter.VccMessage;
             cManipMode.Checked = meter.ManipActive;
@@ -327,7 +327,7 @@ namespace ModControlNew.Devices.ControlledMeterGSM.UI
                 return false;
             }
 
-            _device.Idenfication = this.tIdentification.Text;
+            _device.Identification = this.tIdentification.Text;
             _device.Serial = this.tSerial.Text;
             _device.Password = this.tSMSPsw.Text;
             _device.SMSContactNumber = this.tContactNum.Text;
